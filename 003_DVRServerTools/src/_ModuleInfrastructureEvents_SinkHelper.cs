@@ -1,0 +1,59 @@
+namespace DVRServerTools {
+    using System;
+    using System.Runtime.InteropServices;
+    
+    
+    /// <summary>
+    /// The stream name comes as a BSTR, the stream as an IDispatch pointer and the parameters as a
+    /// VARIANT.
+    /// </summary>
+    public delegate void _ModuleInfrastructureEvents_StreamSubscribedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters);
+    
+    /// <summary>
+    /// The unsubscribe event uses the same shape as the subscribe event.
+    /// </summary>
+    public delegate void _ModuleInfrastructureEvents_StreamUnsubscribedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters);
+    
+    /// <summary>
+    /// Handles the _ModuleInfrastructureEvents events.
+    /// </summary>
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public sealed class _ModuleInfrastructureEvents_SinkHelper : _ModuleInfrastructureEvents {
+        
+        /// <summary>
+        /// StreamSubscribed Delegate
+        /// </summary>
+        public _ModuleInfrastructureEvents_StreamSubscribedEventHandler m_StreamSubscribedDelegate = null;
+        
+        /// <summary>
+        /// StreamUnsubscribed Delegate
+        /// </summary>
+        public _ModuleInfrastructureEvents_StreamUnsubscribedEventHandler m_StreamUnsubscribedDelegate = null;
+        
+        /// <summary>
+        /// Returned by Advise and needed by Unadvise. It stays 0 until Advise returns.
+        /// </summary>
+        public int m_dwCookie = 0;
+        
+        public void StreamSubscribed([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters) {
+            // A sink made for StreamUnsubscribed has null here, so this event is ignored on it.
+            if ((this.m_StreamSubscribedDelegate != null)) {
+                this.m_StreamSubscribedDelegate(pStreamName, pStream, pParameters);
+            }
+        }
+        
+        public void StreamUnsubscribed([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters) {
+            // Name, stream and parameters are all passed to the handler unchanged.
+            if ((this.m_StreamUnsubscribedDelegate != null)) {
+                this.m_StreamUnsubscribedDelegate(pStreamName, pStream, pParameters);
+            }
+        }
+        
+        /// <summary>
+        /// Internal, so sinks are created only by the event provider.
+        /// </summary>
+        internal _ModuleInfrastructureEvents_SinkHelper() {
+        }
+    }
+}

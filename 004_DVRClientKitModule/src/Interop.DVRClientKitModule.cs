@@ -1,0 +1,282 @@
+namespace DVRClientKitModule
+{
+    using System;
+    using System.Runtime.InteropServices;
+
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class _DVRClientKitEvents_SinkHelper : _DVRClientKitEvents
+    {
+        public _DVRClientKitEvents_OnServerConnectingEventHandler m_OnServerConnectingDelegate;
+        public _DVRClientKitEvents_OnServerConnectedEventHandler m_OnServerConnectedDelegate;
+        public _DVRClientKitEvents_OnServerDisconnectingEventHandler m_OnServerDisconnectingDelegate;
+        public _DVRClientKitEvents_OnServerDisconnectedEventHandler m_OnServerDisconnectedDelegate;
+        public _DVRClientKitEvents_OnSampleEventHandler m_OnSampleDelegate;
+        public _DVRClientKitEvents_OnMotionEventHandler m_OnMotionDelegate;
+        public _DVRClientKitEvents_OnNotificationEventHandler m_OnNotificationDelegate;
+        public _DVRClientKitEvents_OnStoredStreamSampleEventHandler m_OnStoredStreamSampleDelegate;
+        public _DVRClientKitEvents_OnMotionStartedEventHandler m_OnMotionStartedDelegate;
+        public _DVRClientKitEvents_OnMotionStoppedEventHandler m_OnMotionStoppedDelegate;
+        public _DVRClientKitEvents_OnRecorderActivatedEventHandler m_OnRecorderActivatedDelegate;
+        public _DVRClientKitEvents_OnRecorderDeactivatedEventHandler m_OnRecorderDeactivatedDelegate;
+        public _DVRClientKitEvents_OnStoredStreamBufferingEventHandler m_OnStoredStreamBufferingDelegate;
+        public _DVRClientKitEvents_OnStoredStreamFinishedEventHandler m_OnStoredStreamFinishedDelegate;
+        public _DVRClientKitEvents_OnStoredStreamErrorEventHandler m_OnStoredStreamErrorDelegate;
+        public _DVRClientKitEvents_OnStoredStreamSample2EventHandler m_OnStoredStreamSample2Delegate;
+        public _DVRClientKitEvents_OnMotion2EventHandler m_OnMotion2Delegate;
+        public _DVRClientKitEvents_OnExportProgressEventHandler m_OnExportProgressDelegate;
+        public _DVRClientKitEvents_OnExportCompletedEventHandler m_OnExportCompletedDelegate;
+        public _DVRClientKitEvents_OnAudioSampleEventHandler m_OnAudioSampleDelegate;
+        public _DVRClientKitEvents_OnExternalEventsRequestedEventHandler m_OnExternalEventsRequestedDelegate;
+        public _DVRClientKitEvents_OnExternalArchiveOpenedEventHandler m_OnExternalArchiveOpenedDelegate;
+        /// <summary>
+        /// Connection-point cookie for this sink's advise, kept so the same sink can later be
+        /// unadvised. It stays 0 until a connection is made.
+        /// </summary>
+        public int m_dwCookie;
+
+        /// <summary>
+        /// Internal constructor, so only code in this assembly can create a sink and attach it to
+        /// the event source. Every delegate starts null, so until a handler is assigned each
+        /// callback returns without doing anything.
+        /// </summary>
+        internal _DVRClientKitEvents_SinkHelper()
+        {
+            // Zero here means no connection-point registration exists yet for this sink.
+            this.m_dwCookie = 0;
+            this.m_OnServerConnectingDelegate = null;
+            this.m_OnServerConnectedDelegate = null;
+            this.m_OnServerDisconnectingDelegate = null;
+            this.m_OnServerDisconnectedDelegate = null;
+            this.m_OnSampleDelegate = null;
+            this.m_OnMotionDelegate = null;
+            this.m_OnNotificationDelegate = null;
+            this.m_OnStoredStreamSampleDelegate = null;
+            this.m_OnMotionStartedDelegate = null;
+            this.m_OnMotionStoppedDelegate = null;
+            this.m_OnRecorderActivatedDelegate = null;
+            this.m_OnRecorderDeactivatedDelegate = null;
+            this.m_OnStoredStreamBufferingDelegate = null;
+            this.m_OnStoredStreamFinishedDelegate = null;
+            this.m_OnStoredStreamErrorDelegate = null;
+            this.m_OnStoredStreamSample2Delegate = null;
+            this.m_OnMotion2Delegate = null;
+            this.m_OnExportProgressDelegate = null;
+            this.m_OnExportCompletedDelegate = null;
+            this.m_OnAudioSampleDelegate = null;
+            this.m_OnExternalEventsRequestedDelegate = null;
+            this.m_OnExternalArchiveOpenedDelegate = null;
+        }
+
+        /// <summary>
+        /// Every forwarding method below follows the same rule: the arguments are passed unchanged
+        /// and in order, and the call is skipped when the field is null. An exception thrown by a
+        /// handler is not caught here, so it propagates back to the COM caller.
+        /// </summary>
+        public void OnServerConnecting(ICkServer a)
+        {
+            // The null check is needed because invoking a null delegate throws
+            // NullReferenceException. Without it, an unhandled event would raise an error inside
+            // the COM callback.
+            if (this.m_OnServerConnectingDelegate != null)
+            {
+                this.m_OnServerConnectingDelegate(a);
+            }
+        }
+
+        public void OnServerConnected(ICkServer a, int b)
+        {
+            if (this.m_OnServerConnectedDelegate != null)
+            {
+                this.m_OnServerConnectedDelegate(a, b);
+            }
+        }
+
+        public void OnServerDisconnecting(ICkServer a, int b)
+        {
+            if (this.m_OnServerDisconnectingDelegate != null)
+            {
+                this.m_OnServerDisconnectingDelegate(a, b);
+            }
+        }
+
+        public void OnServerDisconnected(ICkServer a, int b)
+        {
+            if (this.m_OnServerDisconnectedDelegate != null)
+            {
+                this.m_OnServerDisconnectedDelegate(a, b);
+            }
+        }
+
+        public void OnSample(ICkMediaDevice a, ICkSample b)
+        {
+            if (this.m_OnSampleDelegate != null)
+            {
+                this.m_OnSampleDelegate(a, b);
+            }
+        }
+
+        public void OnMotion(ICkMediaDevice a)
+        {
+            if (this.m_OnMotionDelegate != null)
+            {
+                this.m_OnMotionDelegate(a);
+            }
+        }
+
+        /// <summary>
+        /// The third argument is a VARIANT marshalled as object and handed on without inspection,
+        /// so its runtime type depends on the caller.
+        /// </summary>
+        public void OnNotification(ICkMediaDevice a, int b, object c)
+        {
+            if (this.m_OnNotificationDelegate != null)
+            {
+                this.m_OnNotificationDelegate(a, b, c);
+            }
+        }
+
+        public void OnStoredStreamSample(ICkStoredStream a, DateTime b)
+        {
+            if (this.m_OnStoredStreamSampleDelegate != null)
+            {
+                this.m_OnStoredStreamSampleDelegate(a, b);
+            }
+        }
+
+        public void OnMotionStarted(ICkMediaDevice a)
+        {
+            if (this.m_OnMotionStartedDelegate != null)
+            {
+                this.m_OnMotionStartedDelegate(a);
+            }
+        }
+
+        public void OnMotionStopped(ICkMediaDevice a)
+        {
+            if (this.m_OnMotionStoppedDelegate != null)
+            {
+                this.m_OnMotionStoppedDelegate(a);
+            }
+        }
+
+        public void OnRecorderActivated(ICkMediaDevice a, DVRCLIENTKIT_RECORDERTYPE b)
+        {
+            if (this.m_OnRecorderActivatedDelegate != null)
+            {
+                this.m_OnRecorderActivatedDelegate(a, b);
+            }
+        }
+
+        public void OnRecorderDeactivated(ICkMediaDevice a, DVRCLIENTKIT_RECORDERTYPE b)
+        {
+            if (this.m_OnRecorderDeactivatedDelegate != null)
+            {
+                this.m_OnRecorderDeactivatedDelegate(a, b);
+            }
+        }
+
+        /// <summary>
+        /// The two counts arrive as unsigned ints and are forwarded without conversion or range
+        /// checks.
+        /// </summary>
+        public void OnStoredStreamBuffering(ICkStoredStream a, uint b, uint c)
+        {
+            if (this.m_OnStoredStreamBufferingDelegate != null)
+            {
+                this.m_OnStoredStreamBufferingDelegate(a, b, c);
+            }
+        }
+
+        public void OnStoredStreamFinished(ICkStoredStream a, DVRCLIENTKIT_STREAMPOSITION b)
+        {
+            if (this.m_OnStoredStreamFinishedDelegate != null)
+            {
+                this.m_OnStoredStreamFinishedDelegate(a, b);
+            }
+        }
+
+        public void OnStoredStreamError(ICkStoredStream a, int b)
+        {
+            if (this.m_OnStoredStreamErrorDelegate != null)
+            {
+                this.m_OnStoredStreamErrorDelegate(a, b);
+            }
+        }
+
+        /// <summary>
+        /// This is a second stored-stream sample callback. It carries an ICkSample instead of the
+        /// DateTime that OnStoredStreamSample receives. Each has its own delegate field, so a
+        /// handler on one does not receive the other.
+        /// </summary>
+        public void OnStoredStreamSample2(ICkStoredStream a, ICkSample b)
+        {
+            if (this.m_OnStoredStreamSample2Delegate != null)
+            {
+                this.m_OnStoredStreamSample2Delegate(a, b);
+            }
+        }
+
+        /// <summary>
+        /// Unlike OnMotion, this variant forwards an extra VARIANT payload as object.
+        /// </summary>
+        public void OnMotion2(ICkMediaDevice a, object b)
+        {
+            if (this.m_OnMotion2Delegate != null)
+            {
+                this.m_OnMotion2Delegate(a, b);
+            }
+        }
+
+        /// <summary>
+        /// The progress value is a double forwarded as given, with no clamping or scaling applied
+        /// here.
+        /// </summary>
+        public void OnExportProgress(ICkStoredStreamExport a, double b)
+        {
+            if (this.m_OnExportProgressDelegate != null)
+            {
+                this.m_OnExportProgressDelegate(a, b);
+            }
+        }
+
+        /// <summary>
+        /// The int status and the object payload are both forwarded without interpretation.
+        /// </summary>
+        public void OnExportCompleted(ICkStoredStreamExport a, int b, object c)
+        {
+            if (this.m_OnExportCompletedDelegate != null)
+            {
+                this.m_OnExportCompletedDelegate(a, b, c);
+            }
+        }
+
+        public void OnAudioSample(ICkMediaDevice a, ICkSample b)
+        {
+            if (this.m_OnAudioSampleDelegate != null)
+            {
+                this.m_OnAudioSampleDelegate(a, b);
+            }
+        }
+
+        /// <summary>
+        /// Both DateTime bounds and both request objects go to the handler unchanged. No ordering
+        /// between the two dates is checked here.
+        /// </summary>
+        public void OnExternalEventsRequested(string a, DateTime b, DateTime c, CCkExternalEventRequestFilters d, CCkExternalEventRequest e)
+        {
+            if (this.m_OnExternalEventsRequestedDelegate != null)
+            {
+                this.m_OnExternalEventsRequestedDelegate(a, b, c, d, e);
+            }
+        }
+
+        public void OnExternalArchiveOpened(string a, ICkArchiveStreamGroups b)
+        {
+            if (this.m_OnExternalArchiveOpenedDelegate != null)
+            {
+                this.m_OnExternalArchiveOpenedDelegate(a, b);
+            }
+        }
+    }
+}
