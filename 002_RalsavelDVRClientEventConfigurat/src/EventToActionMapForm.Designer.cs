@@ -57,6 +57,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
             this.eventsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsConfigureMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsRefreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsImportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.panelEvents = new System.Windows.Forms.Panel();
             this.filterControlEventList = new FilterControl();
             this.panelEventMap = new System.Windows.Forms.Panel();
@@ -298,7 +299,8 @@ namespace Ralsavel.DVRClient.EventConfigurator
             // 
             this.eventsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolsConfigureMenuItem,
-            this.toolsRefreshMenuItem});
+            this.toolsRefreshMenuItem,
+            this.toolsImportMenuItem});
             this.eventsToolStripMenuItem.Name = "eventsToolStripMenuItem";
             resources.ApplyResources(this.eventsToolStripMenuItem, "eventsToolStripMenuItem");
             // 
@@ -313,6 +315,12 @@ namespace Ralsavel.DVRClient.EventConfigurator
             this.toolsRefreshMenuItem.Name = "toolsRefreshMenuItem";
             resources.ApplyResources(this.toolsRefreshMenuItem, "toolsRefreshMenuItem");
             this.toolsRefreshMenuItem.Click += new System.EventHandler(this.toolsRefreshMenuItem_Click);
+            // 
+            // toolsImportMenuItem
+            // 
+            this.toolsImportMenuItem.Name = "toolsImportMenuItem";
+            resources.ApplyResources(this.toolsImportMenuItem, "toolsImportMenuItem");
+            this.toolsImportMenuItem.Click += new System.EventHandler(this.toolsImportMenuItem_Click);
             // 
             // panelEvents
             // 
@@ -446,6 +454,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
         private System.Windows.Forms.DataGridView dataGridActions;
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem eventsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsImportMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsConfigureMenuItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnMapEvent;
         private System.Windows.Forms.DataGridViewTextBoxColumn columnMapAction;

@@ -629,6 +629,26 @@ namespace Ralsavel.DVRClient.EventConfigurator
             BeginRefreshLists();
             }
 
+        /// <summary>
+        /// Imports the event sources of EventService.cfg and the mappings of
+        /// EventService.cfg.automap from the chosen folder, lists what failed, then reloads.
+        /// </summary>
+        void toolsImportMenuItem_Click(object sender, EventArgs e)
+            {
+            // The refresh below reloads the map from the server, so unsaved links are offered for
+            // saving first.
+            var res = ShowSaveEventMapDialog(true);
+            if (res == DialogResult.Cancel || folderBrowserDialog.ShowDialog(this) != DialogResult.OK)
+                return;
+            string[] failedSources;
+            string[] failedEvents;
+            Import.ImportEvents(System.IO.Path.Combine(folderBrowserDialog.SelectedPath, "EventService.cfg"), out failedSources);
+            Import.ImportActions(System.IO.Path.Combine(folderBrowserDialog.SelectedPath, "EventService.cfg.automap"), out failedEvents);
+            if (failedSources.Length + failedEvents.Length > 0)
+                MessageBox.Show(string.Format(Resources.sImportFailedText, string.Join(Environment.NewLine, failedSources), string.Join(Environment.NewLine, failedEvents)), Resources.sImportFailedTitle);
+            BeginRefreshLists();
+            }
+
         void dataGridEvents_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
             {
             // A RowIndex or ColumnIndex of -1 means a header was clicked, and no menu is shown.

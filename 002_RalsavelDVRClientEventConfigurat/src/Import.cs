@@ -205,9 +205,10 @@ namespace Ralsavel.DVRClient.EventConfigurator
 				}
 			}
 
-			// Even when every event imports, this source is still reported as failed, because
-			// false is returned here.
-			return false;
+			// The events' changes take effect only once the device config is written back.
+			EventManager.UpdateDevice(deviceCfg);
+
+			return true;
 		}
 
 		static bool ImportEvent_ServerDevice(IEMDevice device, string strEventType, string strEventParams)
@@ -480,7 +481,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
 			if (actionCfg != null)
 				action = device.GetAction(actionCfg.Identifier);
 
-			return false;
+			return true;
 		}
 
 		static bool ImportAction_EventLog(string strConfigParams, out IEMAction action)

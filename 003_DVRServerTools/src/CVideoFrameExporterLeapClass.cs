@@ -10,7 +10,7 @@ namespace DVRServerTools
     /// is aware of thread context.
     /// </summary>
     [Guid("7E9CB86C-7170-43BE-8A0B-57D4B88479A1"), TypeLibType((short) 2), ComImport, ClassInterface((short) 0)]
-    public class CVideoFrameExporterLeapClass : IComponentLeap, CVideoFrameExporterLeap, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, ISampleTarget, IVideoFrameExporterLeap, ITimeLapseVideoFrameExporter, IEventFilteredVideoFrameExporter, DVRServer.IThreadContextAware, ISpecifyClassifiedPropertyPages
+    public class CVideoFrameExporterLeapClass : DVRServer.IComponentLeap, CVideoFrameExporterLeap, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, ISampleTarget, IVideoFrameExporterLeap, ITimeLapseVideoFrameExporter, IEventFilteredVideoFrameExporter, DVRServer.IThreadContextAware, ISpecifyClassifiedPropertyPages
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(8)]
         public virtual extern void GetClassifiedPropertyPages([In] PROPERTYPAGECLASS Class, [MarshalAs(UnmanagedType.Struct)] out object pvPageData);

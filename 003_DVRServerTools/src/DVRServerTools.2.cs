@@ -17,7 +17,7 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IHostPing.Initialize
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Initialize([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IHostPingSink pSink, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sHost, [System.Runtime.InteropServices.InAttribute()] int nPort);
 	}
 	
@@ -35,7 +35,7 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IHostPingSink.OnCompleted
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnCompleted([System.Runtime.InteropServices.InAttribute()] int nStatus, [System.Runtime.InteropServices.InAttribute()] int nTime);
 	}
 	
@@ -52,39 +52,39 @@ namespace DVRServerTools {
 	public interface IExternalComponentManager {
 		
 		// Automatically generated from IExternalComponentManager.RegisterExternalComponent
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void RegisterExternalComponent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponent pExternalComponent);
 		
 		// Automatically generated from IExternalComponentManager.UnregisterExternalComponent
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void UnregisterExternalComponent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponent pExternalComponent);
 		
 		// Automatically generated from IExternalComponentManager.GetExternalComponent
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void GetExternalComponent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sIdentifier, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] out IExternalComponent ppExternalComponent);
 		
 		// Automatically generated from IExternalComponentManager.OnExternalComponentDataUpdated
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnExternalComponentDataUpdated([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponent pExternalComponent, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bsPath);
 		
 		// Automatically generated from IExternalComponentManager.OnExternalComponentTitleChanged
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnExternalComponentTitleChanged([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponent pExternalComponent, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bsTitle);
 		
 		// Automatically generated from IExternalComponentManager.Subscribe
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Subscribe([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponentManagerEventHandle pHandle, out uint pnCookie);
 		
 		// Automatically generated from IExternalComponentManager.Unsubscribe
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Unsubscribe([System.Runtime.InteropServices.InAttribute()] uint nCookie);
 		
 		// Automatically generated from IExternalComponentManager.GetExternalComponentIdentifiers
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void GetExternalComponentIdentifiers([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvIdentifiers);
 		
 		// Automatically generated from IExternalComponentManager.OnExternalComponentEnabledChanged
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnExternalComponentEnabledChanged([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponent pExternalComponent, [System.Runtime.InteropServices.InAttribute()] bool vbEnabled);
 	}
 	
@@ -100,19 +100,19 @@ namespace DVRServerTools {
 	public interface IExternalComponentManagerEventHandle {
 		
 		// Automatically generated from IExternalComponentManagerEventHandle.OnRegisterExternalComponent
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnRegisterExternalComponent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sIdentifier);
 		
 		// Automatically generated from IExternalComponentManagerEventHandle.OnUnregisterExternalComponent
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnUnregisterExternalComponent([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sIdentifier);
 		
 		// Automatically generated from IExternalComponentManagerEventHandle.OnExternalComponentTitleChanged
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnExternalComponentTitleChanged([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sIdentifier, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bsTitle);
 		
 		// Automatically generated from IExternalComponentManagerEventHandle.OnExternalComponentEnabledChanged
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void OnExternalComponentEnabledChanged([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sIdentifier, [System.Runtime.InteropServices.InAttribute()] bool vbEnabled);
 	}
 	
@@ -130,35 +130,35 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IExternalComponent.SetExternalComponentManager
 		[System.Runtime.InteropServices.DispIdAttribute(10)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void SetExternalComponentManager([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponentManager pExternalComponentManager);
 		
 		// Automatically generated from IExternalComponent.UnregisterExternalComponent
 		[System.Runtime.InteropServices.DispIdAttribute(11)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void UnregisterExternalComponent();
 		
 		// Automatically generated from IExternalComponent.GetIdentifier
 		[System.Runtime.InteropServices.DispIdAttribute(12)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
 		string GetIdentifier();
 		
 		// Automatically generated from IExternalComponent.GetTitle
 		[System.Runtime.InteropServices.DispIdAttribute(13)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)]
 		string GetTitle();
 		
 		// Automatically generated from IExternalComponent.GetDataValue
 		[System.Runtime.InteropServices.DispIdAttribute(14)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
 		object GetDataValue([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bsPath);
 		
 		// Automatically generated from IExternalComponent.SetDataValue
 		[System.Runtime.InteropServices.DispIdAttribute(15)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void SetDataValue([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string bsPath, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object vData);
 	}
 	
@@ -174,7 +174,7 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IHostPingWindowEvents.Completed
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Completed([System.Runtime.InteropServices.InAttribute()] int nStatus, [System.Runtime.InteropServices.InAttribute()] int nTime);
 	}
 	
@@ -192,17 +192,17 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IHostPingWindow.Initialize
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Initialize([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)] DVRServerTools.CHostPing pHostPing, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sHost, [System.Runtime.InteropServices.InAttribute()] int nPort, [System.Runtime.InteropServices.InAttribute()] int nParentWindow, [System.Runtime.InteropServices.InAttribute()] bool bModal);
 		
 		// Automatically generated from IHostPingWindow.Terminate
 		[System.Runtime.InteropServices.DispIdAttribute(2)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Terminate();
 		
 		// Automatically generated from IHostPingWindow.SetFinalStatusText
 		[System.Runtime.InteropServices.DispIdAttribute(7)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void SetFinalStatusText([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sText);
 	}
 	
@@ -218,7 +218,7 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IIcmpPing.Ping
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Ping([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sHost, [System.Runtime.InteropServices.InAttribute()] uint nTimeout, out uint pnTime);
 	}
 	
@@ -234,11 +234,11 @@ namespace DVRServerTools {
 	public interface IModuleConfigurationDatabase {
 		
 		// Automatically generated from IModuleConfigurationDatabase.GetServerKey
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void GetServerKey(out int pnKey);
 		
 		// Automatically generated from IModuleConfigurationDatabase.CreateSession
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void CreateSession([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IUnknown)] out object ppOpenRowsetUnknown);
 	}
 	
@@ -259,7 +259,7 @@ namespace DVRServerTools {
 			// remains intact, even though browsers and late-bound tools do not list it.
 			[System.Runtime.InteropServices.TypeLibFuncAttribute(((System.Int16)(64)))]
 			[System.Runtime.InteropServices.DispIdAttribute(1)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 		}
 		
@@ -270,48 +270,48 @@ namespace DVRServerTools {
 			// cast or queried before use, for example to the handler interface declared below.
 			[System.Runtime.InteropServices.DispIdAttribute(2)]
 			[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 		}
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.Stop
 		[System.Runtime.InteropServices.DispIdAttribute(3)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Stop();
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.Play
 		[System.Runtime.InteropServices.DispIdAttribute(4)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Play([System.Runtime.InteropServices.InAttribute()] double fRate);
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.Pause
 		[System.Runtime.InteropServices.DispIdAttribute(5)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Pause();
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.GetCurrentSample
 		[System.Runtime.InteropServices.DispIdAttribute(6)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void GetCurrentSample(out System.DateTime pfTime, out int pnFlags, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvFormat, [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvData);
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.StepBackward
 		[System.Runtime.InteropServices.DispIdAttribute(7)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void StepBackward();
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.StepForward
 		[System.Runtime.InteropServices.DispIdAttribute(8)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void StepForward();
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.StreamingSeekPrevious
 		[System.Runtime.InteropServices.DispIdAttribute(9)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void StreamingSeekPrevious();
 		
 		// Automatically generated from IExternalStoredStreamReaderControl.StreamingSeekNext
 		[System.Runtime.InteropServices.DispIdAttribute(10)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void StreamingSeekNext();
 	}
 	
@@ -327,7 +327,7 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IExternalStoredStreamReaderControlInterfaceHandler.SuggestPlayRate
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		double SuggestPlayRate([System.Runtime.InteropServices.InAttribute()] double fRequestedRate);
 	}
 	
@@ -348,11 +348,11 @@ namespace DVRServerTools {
 		int Brightness {
 			// The getter comes first: it takes the first slot of this property pair.
 			[System.Runtime.InteropServices.DispIdAttribute(1)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 1 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(1)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
@@ -362,11 +362,11 @@ namespace DVRServerTools {
 		int Contrast {
 			// The getter comes first: it takes the first slot of this property pair.
 			[System.Runtime.InteropServices.DispIdAttribute(2)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 2 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(2)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
@@ -376,11 +376,11 @@ namespace DVRServerTools {
 		int Saturation {
 			// The getter comes first: it takes the first slot of this property pair.
 			[System.Runtime.InteropServices.DispIdAttribute(3)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 3 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(3)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
@@ -390,11 +390,11 @@ namespace DVRServerTools {
 		int Sharpness {
 			// The getter comes first: it takes the first slot of this property pair.
 			[System.Runtime.InteropServices.DispIdAttribute(4)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 4 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(4)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
@@ -404,11 +404,11 @@ namespace DVRServerTools {
 		int Hue {
 			// The getter comes first: it takes the first slot of this property pair.
 			[System.Runtime.InteropServices.DispIdAttribute(5)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 5 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(5)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
@@ -419,11 +419,11 @@ namespace DVRServerTools {
 			// This property is marshaled as a bool, which follows the interop default for the
 			// interface.
 			[System.Runtime.InteropServices.DispIdAttribute(6)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 6 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(6)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
@@ -433,11 +433,11 @@ namespace DVRServerTools {
 		DVRServerTools.FRAMECONTROL_SIZE FrameSize {
 			// The enum value crosses the boundary as its underlying integer.
 			[System.Runtime.InteropServices.DispIdAttribute(7)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 7 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(7)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
@@ -447,24 +447,24 @@ namespace DVRServerTools {
 		DVRServerTools.FRAMECONTROL_QUALITY FrameQuality {
 			// The enum value crosses the boundary as its underlying integer.
 			[System.Runtime.InteropServices.DispIdAttribute(8)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			get;
 			// The setter comes second, with DispId 8 shared with the getter.
 			[System.Runtime.InteropServices.DispIdAttribute(8)]
-			[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 			[param: System.Runtime.InteropServices.InAttribute()]
 			set;
 		}
 		
 		// Automatically generated from IFrameControl.GetCapabilities
 		[System.Runtime.InteropServices.DispIdAttribute(9)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.ComAliasNameAttribute("DVRServerTools.FRAMECONTROL_CAPABILITIES")]
 		DVRServerTools.FRAMECONTROL_CAPABILITIES GetCapabilities();
 		
 		// Automatically generated from IFrameControl.GetFrameSizes
 		[System.Runtime.InteropServices.DispIdAttribute(10)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[return: System.Runtime.InteropServices.ComAliasNameAttribute("DVRServerTools.FRAMECONTROL_SIZES")]
 		DVRServerTools.FRAMECONTROL_SIZES GetFrameSizes();
 	}
@@ -484,50 +484,50 @@ namespace DVRServerTools {
 		// Automatically generated from IModuleDebug.GetHeapData
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		object GetHeapData();
 		
 		// Automatically generated from IModuleDebug.GetModuleData
 		[System.Runtime.InteropServices.DispIdAttribute(2)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		object GetModuleData();
 		
 		// Automatically generated from IModuleDebug.SetModuleData
 		[System.Runtime.InteropServices.DispIdAttribute(3)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void SetModuleData([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object vData);
 		
 		// Automatically generated from IModuleDebug.GetDirtyObjects
 		[System.Runtime.InteropServices.DispIdAttribute(4)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		object GetDirtyObjects();
 		
 		// Automatically generated from IModuleDebug.ClearLogFiles
 		[System.Runtime.InteropServices.DispIdAttribute(5)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void ClearLogFiles();
 		
 		// Automatically generated from IModuleDebug.CreateProblemReport
 		[System.Runtime.InteropServices.DispIdAttribute(6)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		object CreateProblemReport();
 		
 		// Automatically generated from IModuleDebug.SaveHeapDumpData
 		[System.Runtime.InteropServices.DispIdAttribute(7)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void SaveHeapDumpData();
 		
 		// Automatically generated from IModuleDebug.InitiateSystemShutdownW
 		[System.Runtime.InteropServices.DispIdAttribute(8)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void InitiateSystemShutdownW();
 		
 		// Automatically generated from IModuleDebug.AbortSystemShutdownW
 		[System.Runtime.InteropServices.DispIdAttribute(9)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void AbortSystemShutdownW();
 	}
 	
@@ -544,34 +544,34 @@ namespace DVRServerTools {
 		
 		// Automatically generated from IModuleCommunicationTcp.MakePersistent
 		[System.Runtime.InteropServices.DispIdAttribute(3)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void MakePersistent();
 		
 		// Automatically generated from IModuleCommunicationTcp.GetConnections
 		[System.Runtime.InteropServices.DispIdAttribute(4)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		object GetConnections();
 		
 		// Automatically generated from IModuleCommunicationTcp.Activate
 		[System.Runtime.InteropServices.DispIdAttribute(5)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Activate([System.Runtime.InteropServices.InAttribute()] bool bQuery, [System.Runtime.InteropServices.InAttribute()] int nTimeout);
 		
 		// Automatically generated from IModuleCommunicationTcp.Deactivate
 		[System.Runtime.InteropServices.DispIdAttribute(6)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void Deactivate([System.Runtime.InteropServices.InAttribute()] bool bQuery, [System.Runtime.InteropServices.InAttribute()] int nTimeout);
 		
 		// Automatically generated from IModuleCommunicationTcp.GetSessionValue
 		[System.Runtime.InteropServices.DispIdAttribute(11)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		object GetSessionValue([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sValue);
 		
 		// Automatically generated from IModuleCommunicationTcp.SetSessionValue
 		[System.Runtime.InteropServices.DispIdAttribute(12)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		void SetSessionValue([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sValue, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)] object vValue);
 	}
 	
@@ -588,13 +588,13 @@ namespace DVRServerTools {
 		// Automatically generated from IExternalStoredStream.GetStoredStreams
 		[System.Runtime.InteropServices.DispIdAttribute(1)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		object GetStoredStreams();
 		
 		// Automatically generated from IExternalStoredStream.CreateStoredStreamReader
 		[System.Runtime.InteropServices.DispIdAttribute(2)]
 		[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Interface)]
-		[System.Runtime.InteropServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+		[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		DVRServerTools.IStoredStreamReader CreateStoredStreamReader([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] string sIdentifier);
 	}
 }

@@ -10,7 +10,7 @@ namespace DVRServerTools
     /// interface is generated, so callers must reach members through one of the listed interfaces.
     /// </summary>
     [Guid("3D395EF6-C816-4CB1-8C98-00F5BE8F0466"), ComImport, ClassInterface((short) 0)]
-    public class CWatchdogComponentLeapClass : IComponentLeap, CWatchdogComponentLeap, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, IComponentDefaultTitle, IWatchdog, IWatchdogEvent, IWatchdogComponentLeap, DVRServer.IThreadContextAware, ISpecifyClassifiedPropertyPages
+    public class CWatchdogComponentLeapClass : DVRServer.IComponentLeap, CWatchdogComponentLeap, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, IComponentDefaultTitle, IWatchdog, IWatchdogEvent, IWatchdogComponentLeap, DVRServer.IThreadContextAware, ISpecifyClassifiedPropertyPages
     {
         /// <summary>
         /// The DispId values on this class must stay the same as those in the interface

@@ -4,21 +4,6 @@ namespace DVRServerTools {
     
     
     /// <summary>
-    /// The C# out parameter forces every handler to assign a priority before returning.
-    /// </summary>
-    public delegate void ISampleSourceEvents_GetPriorityEventHandler([System.Runtime.InteropServices.Out] out int rlMotionPriority);
-    
-    /// <summary>
-    /// The sample is handed on as a bare IUnknown without conversion.
-    /// </summary>
-    public delegate void ISampleSourceEvents_OnSample2EventHandler([System.Runtime.InteropServices.In] int lSequence, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pUnknown);
-    
-    /// <summary>
-    /// Here the parameters arrive as an IUnknown, not as a VARIANT.
-    /// </summary>
-    public delegate void ISampleSourceEvents_OnNotification2EventHandler([System.Runtime.InteropServices.In] int lCode, [System.Runtime.InteropServices.In] int lSequence, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pParameters);
-    
-    /// <summary>
     /// Handles the ISampleSourceEvents events.
     /// </summary>
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -46,10 +31,11 @@ namespace DVRServerTools {
         public int m_dwCookie = 0;
         
         /// <summary>
-        /// COM passes the priority by reference. With no handler it goes back unchanged, and
-        /// otherwise the handler's value replaces it.
+        /// The priority is an out value. With no handler it goes back as 0, and otherwise the
+        /// handler's value is returned.
         /// </summary>
-        public void GetPriority(ref int rlMotionPriority) {
+        public void GetPriority(out int rlMotionPriority) {
+            rlMotionPriority = 0;
             if ((this.m_GetPriorityDelegate != null)) {
                 this.m_GetPriorityDelegate(out rlMotionPriority);
             }

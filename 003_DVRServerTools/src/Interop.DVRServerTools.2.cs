@@ -15,7 +15,7 @@ namespace DVRServerTools
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("DVRServerTools.ISampleSourceEvents\0\0")]
     [ComImport()]
-    public class CConversionComponentLeapClass : IComponentLeap, CConversionComponentLeap, ISampleSourceEvents_Event, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, ISampleTarget, ISampleSource, IConversionComponentLeap, ISpecifyClassifiedPropertyPages, DVRServer.IThreadContextAware {
+    public class CConversionComponentLeapClass : DVRServer.IComponentLeap, CConversionComponentLeap, ISampleSourceEvents_Event, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, ISampleTarget, ISampleSource, IConversionComponentLeap, ISpecifyClassifiedPropertyPages, DVRServer.IThreadContextAware {
         /// <summary>
         /// DispId values 8 to 10 fix the dispatch ids for late-bound callers and must match the
         /// type library.
@@ -129,6 +129,13 @@ namespace DVRServerTools
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object CopyInterfaceThreadContext([In()] [MarshalAs(UnmanagedType.IDispatch)] object pSourceThreadContextAwareObject, [In()] ref System.Guid pInterfaceIdentifier);
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISampleSourceEvents_GetPriorityEventHandler GetPriority;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISampleSourceEvents_OnSample2EventHandler OnSample2;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISampleSourceEvents_OnNotification2EventHandler OnNotification2;
     }
     
     /// <summary>
@@ -166,6 +173,11 @@ namespace DVRServerTools
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IUnknown)]
         public virtual extern object Advise([In()] [MarshalAs(UnmanagedType.Interface)] IDetectorMotionEvents pSink);
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DetectorMotionEvents_AddedComponentLeapEventHandler AddedComponentLeap;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DetectorMotionEvents_RemovedComponentLeapEventHandler RemovedComponentLeap;
     }
     
     /// <summary>
@@ -176,7 +188,7 @@ namespace DVRServerTools
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("DVRServerTools._DetectorMotionLeapEvents\0DVRServerTools.ISampleSourceEvents\0\0")]
     [ComImport()]
-    public class CDetectorMotionLeapClass : IComponentLeap, CDetectorMotionLeap, _DetectorMotionLeapEvents_Event, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, IDetectorMotionLeapEventSource, ISampleTarget, ISampleSource, ISpecifyClassifiedPropertyPages, IDetectorMotionLeap, IMotionState, DVRServer.IThreadContextAware, ISampleSourceEvents_Event {
+    public class CDetectorMotionLeapClass : DVRServer.IComponentLeap, CDetectorMotionLeap, _DetectorMotionLeapEvents_Event, IIdentifier, IExternalComponent, IComponentLeapNotifyTitle, IDetectorMotionLeapEventSource, ISampleTarget, ISampleSource, ISpecifyClassifiedPropertyPages, IDetectorMotionLeap, IMotionState, DVRServer.IThreadContextAware, ISampleSourceEvents_Event {
         /// <summary>
         /// DispId values 8 to 10 fix the dispatch ids for late-bound callers and must match the
         /// type library.
@@ -281,7 +293,7 @@ namespace DVRServerTools
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern IComponentLeap GetPreviewComponentLeap([In()] bool bSource);
+        public virtual extern DVRServer.IComponentLeap GetPreviewComponentLeap([In()] bool bSource);
 
         /// <summary>
         /// Explicit interface implementation, so Enabled is reachable only through an IMotionState
@@ -310,6 +322,19 @@ namespace DVRServerTools
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]
         public virtual extern object CopyInterfaceThreadContext([In()] [MarshalAs(UnmanagedType.IDispatch)] object pSourceThreadContextAwareObject, [In()] ref System.Guid pInterfaceIdentifier);
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DetectorMotionLeapEvents_ActivatedEventHandler Activated;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DetectorMotionLeapEvents_DeactivatedEventHandler Deactivated;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DetectorMotionLeapEvents_SampleSourceChangedEventHandler SampleSourceChanged;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISampleSourceEvents_GetPriorityEventHandler GetPriority;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISampleSourceEvents_OnSample2EventHandler OnSample2;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ISampleSourceEvents_OnNotification2EventHandler OnNotification2;
     }
     
     [TypeLibType(((short)(2)))]
@@ -398,6 +423,9 @@ namespace DVRServerTools
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetFinalStatusText([In()] [MarshalAs(UnmanagedType.BStr)] string sText);
+        
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _HostPingWindowEvents_CompletedEventHandler Completed;
     }
     
     /// <summary>

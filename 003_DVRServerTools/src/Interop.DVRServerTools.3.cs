@@ -167,6 +167,10 @@ namespace DVRServerTools
         public virtual extern void GetExternalComponentIdentifiers([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pvIdentifiers);
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void OnExternalComponentEnabledChanged([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IExternalComponent pExternalComponent, [System.Runtime.InteropServices.In] bool vbEnabled);
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ModuleInfrastructureEvents_StreamSubscribedEventHandler StreamSubscribed;
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ModuleInfrastructureEvents_StreamUnsubscribedEventHandler StreamUnsubscribed;
     }
 
     /// <summary>
@@ -268,6 +272,8 @@ namespace DVRServerTools
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)]
         public virtual extern object CopyInterfaceThreadContext([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pSourceThreadContextAwareObject, [System.Runtime.InteropServices.In] ref System.Guid pInterfaceIdentifier);
+        [method: System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _ModuleSecurityEvents_ContextAuthorizedEventHandler ContextAuthorized;
     }
 
     /// <summary>

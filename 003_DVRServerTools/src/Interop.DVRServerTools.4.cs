@@ -203,6 +203,8 @@ public class CSamplesClass : ISamples, CSamples, ISamplesEvents_Event
     public virtual extern void GetDataMode(out SAMPLEDATAMODE pDataMode);
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void SetDataMode([In] SAMPLEDATAMODE DataMode);
+    [method: MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern event ISamplesEvents_OnStarvationEventHandler OnStarvation;
 }
 
 /// <summary>

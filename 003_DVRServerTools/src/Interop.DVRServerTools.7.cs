@@ -117,7 +117,7 @@ namespace DVRServerTools {
         }
         
         [DispId(2)]
-        IComponentLeap ComponentLeap {
+        DVRServer.IComponentLeap ComponentLeap {
             [return: MarshalAs(UnmanagedType.Interface)]
             [DispId(2)]
             get;

@@ -4,13 +4,6 @@ namespace DVRServerTools {
     
     
     /// <summary>
-    /// The leap arrives as an interface pointer. The added and removed events share this shape.
-    /// </summary>
-    public delegate void _DetectorMotionEvents_AddedComponentLeapEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IComponentLeap pLeap);
-    
-    public delegate void _DetectorMotionEvents_RemovedComponentLeapEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IComponentLeap pLeap);
-    
-    /// <summary>
     /// Handles the _DetectorMotionEvents events.
     /// </summary>
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -33,7 +26,7 @@ namespace DVRServerTools {
         /// </summary>
         public int m_dwCookie = 0;
         
-        public void AddedComponentLeap([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IComponentLeap pLeap) {
+        public void AddedComponentLeap([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] DVRServer.IComponentLeap pLeap) {
             // A sink holds only the delegate it was created for, so the other event method finds
             // null and does nothing.
             if ((this.m_AddedComponentLeapDelegate != null)) {
@@ -41,7 +34,7 @@ namespace DVRServerTools {
             }
         }
         
-        public void RemovedComponentLeap([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IComponentLeap pLeap) {
+        public void RemovedComponentLeap([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] DVRServer.IComponentLeap pLeap) {
             if ((this.m_RemovedComponentLeapDelegate != null)) {
                 this.m_RemovedComponentLeapDelegate(pLeap);
             }

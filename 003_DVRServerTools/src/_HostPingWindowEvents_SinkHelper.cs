@@ -4,11 +4,6 @@ namespace DVRServerTools {
     
     
     /// <summary>
-    /// Both integers are passed unchanged to the handler.
-    /// </summary>
-    public delegate void _HostPingWindowEvents_CompletedEventHandler([System.Runtime.InteropServices.In] int lSequence, [System.Runtime.InteropServices.In] int lRequestNumber);
-    
-    /// <summary>
     /// Handles the _HostPingWindowEvents events.
     /// </summary>
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]

@@ -4,17 +4,6 @@ namespace DVRServerTools {
     
     
     /// <summary>
-    /// The stream name comes as a BSTR, the stream as an IDispatch pointer and the parameters as a
-    /// VARIANT.
-    /// </summary>
-    public delegate void _ModuleInfrastructureEvents_StreamSubscribedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters);
-    
-    /// <summary>
-    /// The unsubscribe event uses the same shape as the subscribe event.
-    /// </summary>
-    public delegate void _ModuleInfrastructureEvents_StreamUnsubscribedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters);
-    
-    /// <summary>
     /// Handles the _ModuleInfrastructureEvents events.
     /// </summary>
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]

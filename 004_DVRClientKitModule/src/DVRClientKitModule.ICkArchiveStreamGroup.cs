@@ -38,6 +38,20 @@ namespace DVRClientKitModule
         public virtual extern void Connect();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(6)]
         public virtual extern void Disconnect();
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IServerEvents_OnConnectingEventHandler OnConnecting;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IServerEvents_OnConnectedEventHandler OnConnected;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IServerEvents_OnDisconnectingEventHandler OnDisconnecting;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IServerEvents_OnDisconnectedEventHandler OnDisconnected;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IServerEvents_OnTitleChangedEventHandler OnTitleChanged;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IServerEvents_OnLiveStreamsAndGroupsFetchedEventHandler OnLiveStreamsAndGroupsFetched;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event IServerEvents_OnArchiveStreamsAndGroupsFetchedEventHandler OnArchiveStreamsAndGroupsFetched;
     }
 
     [Guid("2837CB85-0A3D-47BC-A101-FE4507E997CA"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("DVRClientKitModule._ScreenOverlayEvents\0\0")]
@@ -48,6 +62,8 @@ namespace DVRClientKitModule
         public virtual extern void Initialize([In, MarshalAs(UnmanagedType.IUnknown)] object pScreenUnknown);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Terminate();
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _ScreenOverlayEvents_OnPaintOverlayEventHandler OnPaintOverlay;
     }
 
     /// <summary>

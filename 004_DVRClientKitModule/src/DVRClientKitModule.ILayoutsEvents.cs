@@ -21,5 +21,13 @@ namespace DVRClientKitModule
         public virtual extern CLayout Add([In, MarshalAs(UnmanagedType.BStr)] string sName);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(3)]
         public virtual extern void Remove([In, MarshalAs(UnmanagedType.BStr)] string sName);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ILayoutsEvents_OnChangedEventHandler OnChanged;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ILayoutsEvents_OnSavingEventHandler OnSaving;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ILayoutsEvents_OnActivatingEventHandler OnActivating;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ILayoutsEvents_OnElementChangedEventHandler OnElementChanged;
     }
 }

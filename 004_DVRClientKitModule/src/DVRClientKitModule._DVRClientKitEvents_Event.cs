@@ -59,6 +59,50 @@ namespace DVRClientKitModule
         public virtual extern ICkExternalArchive CreateExternalArchive();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(13)]
         public virtual extern void OpenExternalArchive([In, MarshalAs(UnmanagedType.BStr)] string sPath);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnServerConnectingEventHandler OnServerConnecting;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnServerConnectedEventHandler OnServerConnected;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnServerDisconnectingEventHandler OnServerDisconnecting;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnServerDisconnectedEventHandler OnServerDisconnected;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnSampleEventHandler OnSample;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnMotionEventHandler OnMotion;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnNotificationEventHandler OnNotification;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnStoredStreamSampleEventHandler OnStoredStreamSample;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnMotionStartedEventHandler OnMotionStarted;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnMotionStoppedEventHandler OnMotionStopped;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnRecorderActivatedEventHandler OnRecorderActivated;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnRecorderDeactivatedEventHandler OnRecorderDeactivated;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnStoredStreamBufferingEventHandler OnStoredStreamBuffering;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnStoredStreamFinishedEventHandler OnStoredStreamFinished;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnStoredStreamErrorEventHandler OnStoredStreamError;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnStoredStreamSample2EventHandler OnStoredStreamSample2;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnMotion2EventHandler OnMotion2;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnExportProgressEventHandler OnExportProgress;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnExportCompletedEventHandler OnExportCompleted;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnAudioSampleEventHandler OnAudioSample;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnExternalEventsRequestedEventHandler OnExternalEventsRequested;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event _DVRClientKitEvents_OnExternalArchiveOpenedEventHandler OnExternalArchiveOpened;
     }
 
     /// <summary>

@@ -186,5 +186,9 @@ namespace DVRClientKitModule
         public virtual extern CLayoutTour Add([In, MarshalAs(UnmanagedType.BStr)] string sName);
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Remove([In, MarshalAs(UnmanagedType.BStr)] string sName);
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ILayoutToursEvents_OnChangedEventHandler OnChanged;
+        [method: MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern event ILayoutToursEvents_OnActivatingEventHandler OnActivating;
     }
 }

@@ -96,7 +96,7 @@ namespace DVRClientKitModule {
         /// finalizer does not repeat it.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -260,7 +260,7 @@ namespace DVRClientKitModule {
         /// so the cleanup does not run twice.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

@@ -213,7 +213,7 @@ namespace DVRClientKitModule {
         /// stops the cleanup running a second time from the finalizer thread.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             GC.SuppressFinalize(this);
         }
     }

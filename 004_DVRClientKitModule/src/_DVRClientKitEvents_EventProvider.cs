@@ -1249,7 +1249,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 	/// </summary>
 	public void Dispose()
 	{
-		Finalize();
+		typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 		// Finalization has already been done by hand, so the finalizer is suppressed to keep it
 		// from running a second time.
 		System.GC.SuppressFinalize(this);

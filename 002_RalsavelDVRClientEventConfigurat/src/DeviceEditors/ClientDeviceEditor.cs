@@ -5,7 +5,6 @@ namespace Ralsavel.DVRClient.EventConfigurator.DeviceEditors
   using System.Windows.Forms;
 
   using DVRServerEvents = DVRServerEventsShared;
-  using DVRServerConfigurator;
 
   /// <summary>
   /// Edits the title and target client of a client device. The config passed in must be an

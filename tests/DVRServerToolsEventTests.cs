@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices.ComTypes;
+using DVRServerTools;
+using Xunit;
+
+public class DVRServerToolsEventTests
+{
+    // A test's own event source: its container hands out itself as the connection point, which
+    // records Advise and Unadvise and keeps the sinks by cookie.
+    private sealed class FakeSource : IConnectionPointContainer, IConnectionPoint
+    {
+        public Guid Asked;
+        public readonly Dictionary<int, object> Sinks = new Dictionary<int, object>();
+        public readonly List<int> Unadvised = new List<int>();
+        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Asked = riid; ppCP = this; }
+        public void Advise(object pUnkSink, out int pdwCookie) { pdwCookie = Sinks.Count + Unadvised.Count + 1; Sinks.Add(pdwCookie, pUnkSink); }
+        public void Unadvise(int dwCookie) { Sinks.Remove(dwCookie); Unadvised.Add(dwCookie); }
+        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotSupportedException();
+        public void GetConnectionInterface(out Guid pIID) => throw new NotSupportedException();
+        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) => throw new NotSupportedException();
+        public void EnumConnections(out IEnumConnections ppEnum) => throw new NotSupportedException();
+    }
+
+    // The last remove releases the connection point with Marshal.ReleaseComObject, which refuses
+    // the managed fake (on Mono as on .NET) with an ArgumentException for its parameter "o".
+    private static void AssertReleases(Action lastRemove) => Assert.Equal("o", Assert.Throws<ArgumentException>(lastRemove).ParamName);
+
+    [Fact]
+    public void ProviderAdvisesOnFirstHandlerRelaysTheSourceCallAndUnadvisesOnRemove()
+    {
+        var source = new FakeSource();
+        ISampleSourceEvents_Event events = new ISampleSourceEvents_EventProvider(source);
+        Assert.Empty(source.Sinks);
+        var received = new List<object[]>();
+        ISampleSourceEvents_OnNotification2EventHandler handler = (subStream, code, parameters) => received.Add(new[] { subStream, code, parameters });
+
+        events.OnNotification2 += handler;
+        Assert.Equal(typeof(ISampleSourceEvents).GUID, source.Asked);
+        var sink = Assert.Single(source.Sinks);
+        ((ISampleSourceEvents)sink.Value).OnNotification2(3, 42, "parameters");
+        Assert.Equal(new object[] { 3, 42, "parameters" }, Assert.Single(received));
+
+        AssertReleases(() => events.OnNotification2 -= handler);
+        Assert.Equal(new[] { sink.Key }, source.Unadvised);
+    }
+
+    [Fact]
+    public void ProviderRules()
+    {
+        // Two handlers of one event: each has its own sink and cookie, and a remove takes only its own.
+        var source = new FakeSource();
+        _HostPingWindowEvents_Event events = new _HostPingWindowEvents_EventProvider(source);
+        var calls = new List<string>();
+        _HostPingWindowEvents_CompletedEventHandler first = (status, time) => calls.Add("first"), second = (status, time) => calls.Add("second");
+        events.Completed += first;
+        events.Completed += second;
+        foreach (_HostPingWindowEvents sink in source.Sinks.Values) sink.Completed(0, 10);
+        Assert.Equal(new[] { "first", "second" }, calls);
+
+        // Removing a handler that was never added unadvises nothing.
+        events.Completed -= (status, time) => { };
+        Assert.Empty(source.Unadvised);
+
+        // The connection point is kept while a handler is left, and released after the last remove.
+        events.Completed -= first;
+        Assert.Equal(new[] { 1 }, source.Unadvised);
+        AssertReleases(() => events.Completed -= second);
+        Assert.Equal(new[] { 1, 2 }, source.Unadvised);
+
+        // Dispose unadvises the sinks still advised.
+        source = new FakeSource();
+        var provider = new _HostPingWindowEvents_EventProvider(source);
+        provider.add_Completed(first);
+        provider.add_Completed(second);
+        provider.Dispose();
+        Assert.Equal(new[] { 1, 2 }, source.Unadvised);
+    }
+}
