@@ -32,7 +32,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
             int displayedRowCount = grid.DisplayedRowCount(true);
             if (displayedRowCount == 0)
                 return;
-            int firstDisplayedRowIndex = grid.FirstDisplayedCell.RowIndex;
+            int firstDisplayedRowIndex = grid.FirstDisplayedScrollingRowIndex;
             // Start as if every displayed row were visible; hidden rows inside the range extend
             // the end by one each, capped at the last row, so the callback still reaches the rows
             // actually on screen.

@@ -263,6 +263,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
     /// </summary>
     private void treeViewDevices_AfterSelect(object sender, TreeViewEventArgs e)
     {
+      this.selectedNode = this.treeViewDevices.SelectedNode;
       if (this.treeViewDevices.SelectedNode == null)
       {
         this.buttonAddEvent.Enabled = false;
@@ -749,17 +750,21 @@ namespace Ralsavel.DVRClient.EventConfigurator
       this.Close();
     }
 
+    // The node selected last, which the properties below read after the dialog has closed: Mono's
+    // TreeView forgets its selection when the closed dialog's handle is destroyed.
+    private TreeNode selectedNode;
+
     // Get selected device
     public DVRServerEvents.IEMDevice SelectedDevice
     {
       // Returns the owning device even when an event or action node is selected.
       get
       {
-        if (this.treeViewDevices.SelectedNode == null)
+        if (this.selectedNode == null)
         {
           return null;
         }
-        var deviceNode = GetDeviceNode(this.treeViewDevices.SelectedNode);
+        var deviceNode = GetDeviceNode(this.selectedNode);
         return (DVRServerEvents.IEMDevice)deviceNode.Tag;
       }
     }
@@ -770,7 +775,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
       // Returns null unless an event node itself is selected.
       get
       {
-        var node = this.treeViewDevices.SelectedNode;
+        var node = this.selectedNode;
         if (node == null)
         {
           return null;
@@ -790,7 +795,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
       // Returns null unless an action node itself is selected.
       get
       {
-        var node = this.treeViewDevices.SelectedNode;
+        var node = this.selectedNode;
         if (node == null)
         {
           return null;

@@ -306,7 +306,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
                 else if (code < 0)
                     grid.Rows.RemoveAt(i);
                 else
-                    grid.Rows.Insert(i, newRows[j++]);
+                    grid.Rows.Insert(i++, newRows[j++]);
                 }
             while (i < grid.Rows.Count)
                 grid.Rows.RemoveAt(i);

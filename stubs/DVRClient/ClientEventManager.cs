@@ -66,6 +66,7 @@ namespace DVRClient
         public IEMDevice UpdateDevice(IEMDeviceConfig deviceConfig)
         {
             var config = (DeviceConfig)deviceConfig;
+            eventMap = CopyMap(eventMap); // the map keeps the last titles of what this removes
             var device = devices.Find(d => d.Identifier == config.Identifier);
             if (device == null)
                 devices.Add(device = new Device());
@@ -88,7 +89,11 @@ namespace DVRClient
         }
 
         /// <summary>Removes the device; its entries stay in the event map, which then shows them as missing.</summary>
-        public void RemoveDevice(IEMDeviceConfig deviceConfig) => devices.RemoveAll(d => d.Identifier == deviceConfig.Identifier);
+        public void RemoveDevice(IEMDeviceConfig deviceConfig)
+        {
+            eventMap = CopyMap(eventMap);
+            devices.RemoveAll(d => d.Identifier == deviceConfig.Identifier);
+        }
 
         public IEMTypes GetTypes(TYPE_LIST typeList) => typeList == TYPE_LIST.Creator ? creatorTypes : new Types();
 

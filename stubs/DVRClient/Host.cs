@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using DVRServerTools;
 
@@ -39,21 +40,32 @@ namespace DVRClient
             {
                 if (factory == null)
                 {
-                    // Test runners may shadow-copy the assemblies away from the libraries: loading
-                    // them from this assembly's own folder lets every DllImport find them by soname.
+                    // Test runners may shadow-copy the assemblies away from the libraries: loaded
+                    // from this assembly's original folder, every later DllImport of them by name
+                    // finds them by soname.
                     string folder = Path.GetDirectoryName(new Uri(typeof(Host).Assembly.CodeBase).LocalPath);
                     foreach (var library in new[] { "ole32.dll", "ntdll.dll", "user32.dll" })
                         dlopen(Path.Combine(folder, library), RTLD_NOW);
-                    var created = new ClassFactory();
-                    Guid clsid = typeof(CRunningObjectsClass).GUID;
-                    Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, created, CLSCTX_LOCAL_SERVER, REGCLS_MULTIPLEUSE, out _));
-                    factory = created;
+                    factory = RegisterClassFactory();
                 }
                 string name = "DVRClient.EventManager." + Process.GetCurrentProcess().Id + "." + ++started;
                 RunningObjects.Register(name, manager);
                 Manager = manager;
                 return name;
             }
+        }
+
+        /// <summary>
+        /// Not inlined: Mono binds a DllImport when it compiles the calling method, which must
+        /// happen after the libraries are loaded.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static ClassFactory RegisterClassFactory()
+        {
+            var created = new ClassFactory();
+            Guid clsid = typeof(CRunningObjectsClass).GUID;
+            Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, created, CLSCTX_LOCAL_SERVER, REGCLS_MULTIPLEUSE, out _));
+            return created;
         }
     }
 

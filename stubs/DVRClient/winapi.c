@@ -83,8 +83,18 @@ HRESULT CoCreateInstance(const GUID *clsid, void *outer, uint32_t context, const
     return factory->vtbl->CreateInstance(factory, outer, riid, ppv);
 }
 
+static intptr_t parent_id;
+
+/* Not a Windows call: the process NtQueryInformationProcess reports as the parent from now on
+ * (the stand-in client's keeper child, see Program.cs); 0 reports getppid() again. */
+void SetParentProcessId(int32_t id)
+{
+    parent_id = id;
+}
+
 /* Information class 0 (ProcessBasicInformation) only, for the calling process: six pointers,
- * of which the fifth is the process id and the sixth the parent's. The handle is not read. */
+ * of which the fifth is the process id and the sixth the parent's (as set above, else getppid()).
+ * The handle is not read. */
 int32_t NtQueryInformationProcess(void *process, int32_t infoClass, void *info, uint32_t length,
                                   uint32_t *returnLength)
 {
@@ -96,7 +106,7 @@ int32_t NtQueryInformationProcess(void *process, int32_t infoClass, void *info, 
     intptr_t *block = info;
     memset(block, 0, size);
     block[4] = (intptr_t)getpid();
-    block[5] = (intptr_t)getppid();
+    block[5] = parent_id ? parent_id : (intptr_t)getppid();
     if (returnLength)
         *returnLength = size;
     return 0;

@@ -1,0 +1,229 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DVRServerEventsShared;
+using Ralsavel.DVRClient.EventConfigurator;
+using Xunit;
+using static ConfiguratorUi;
+
+public class EventConfiguratorTests
+{
+    static string[] MapIds(IClientEventManager manager)
+    {
+        var map = manager.GetEventMap();
+        return map.Events.SelectMany(e => new[] { e.Identifier }.Concat(map.GetActionsForEvent(e.Identifier).Select(a => e.Identifier + ">" + a.Identifier))).ToArray();
+    }
+
+    [Fact]
+    public void StartTakesOneArgumentAndFillsTheLists()
+    {
+        var main = typeof(EventManager).Assembly.EntryPoint;
+        Assert.Equal(1, main.Invoke(null, new object[] { new string[0] }));
+        Assert.Equal(1, main.Invoke(null, new object[] { new[] { "a", "b" } }));
+
+        StartEventManager();
+        using (var form = OpenMainForm())
+        {
+            Assert.EndsWith(" - Main DVR server", form.Text);
+            var events = Find<DataGridView>(form, "dataGridEvents");
+            Assert.Equal(new[] { "Camera 1 | Video lost", "Camera 1 | Motion detected", "Camera 1 | Video restored", "Test sequence | Every minute", "Test sequence | Night check" }, Cells(events));
+            Assert.Equal(Color.DarkGray, Row(events, "Night check").Cells[1].Style.ForeColor);
+            Assert.Equal(new[] { "Camera 1 | Pop up video", "Camera 1 | Emergency recording", "Operator desk | Pop up camera 1", "Application log | Log motion", "Program runner | Notify guard" },
+                Cells(Find<DataGridView>(form, "dataGridActions")));
+            var map = Find<DataGridView>(form, "dataGridEventMap");
+            Assert.Equal(new[]
+            {
+                "Camera 1 -> Motion detected | Camera 1 -> Pop up video",
+                "Camera 1 -> Motion detected | Application log -> Log motion",
+                "Camera 1 -> Motion detected | Alarm panel -> Sound siren",
+                "Test sequence -> Every minute | ",
+                "Door controller -> Door opened | Camera 1 -> Emergency recording",
+            }, Cells(map));
+            Assert.Equal(Color.Crimson, Row(map, "Sound siren").Cells[1].Style.ForeColor);
+            Assert.Equal(Color.Crimson, Row(map, "Door opened").Cells[0].Style.ForeColor);
+        }
+    }
+
+    [Fact]
+    public void FilterBoxesFilterTheirLists()
+    {
+        StartEventManager();
+        using (var form = OpenMainForm())
+        {
+            Find<FilterControl>(form, "filterControlEventList").Text = "VIDEO";
+            Find<FilterControl>(form, "filterControlActionList").Text = "log";
+            Find<FilterControl>(form, "filterControlEventMap").Text = "door";
+            Assert.Equal(new[] { "Camera 1 | Video lost", "Camera 1 | Video restored" }, Cells(Find<DataGridView>(form, "dataGridEvents"), true));
+            Assert.Equal(new[] { "Application log | Log motion" }, Cells(Find<DataGridView>(form, "dataGridActions"), true));
+            Assert.Equal(new[] { "Door controller -> Door opened | Camera 1 -> Emergency recording" }, Cells(Find<DataGridView>(form, "dataGridEventMap"), true));
+            Find<FilterControl>(form, "filterControlEventList").Text = "";
+            Assert.Equal(5, Cells(Find<DataGridView>(form, "dataGridEvents"), true).Length);
+        }
+    }
+
+    [Fact]
+    public void MapAddsEventsAndActionsOnceAndRemovesThem()
+    {
+        var manager = StartEventManager();
+        using (var form = OpenMainForm())
+        {
+            var events = Find<DataGridView>(form, "dataGridEvents");
+            var map = Find<DataGridView>(form, "dataGridEventMap");
+            Select(events, "Video lost");
+            Click(form, "buttonAddEvent");
+            Click(form, "buttonAddEvent");
+            Select(Find<DataGridView>(form, "dataGridActions"), "Emergency recording");
+            Click(form, "buttonAddAction");
+            Click(form, "buttonAddAction");
+            Assert.Equal(new[] { "Camera 1 -> Video lost | Camera 1 -> Emergency recording" }, Cells(map).Where(c => c.Contains("Video lost")));
+
+            Select(events, "Video restored");
+            Raise(events, "OnDoubleClick", EventArgs.Empty);
+            Select(map, "Sound siren");
+            Click(form, "buttonRemoveAction");
+            Select(map, "Door opened");
+            Click(form, "buttonRemoveEvent");
+            Select(map, "Every minute");
+            Assert.False(Find<Button>(form, "buttonRemoveAction").Enabled);
+
+            AnswerMessageBox("Yes");
+            Click(form, "buttonSave");
+            Assert.False(Find<Button>(form, "buttonSave").Enabled);
+        }
+        Assert.Equal(new[] { "cam1.motion", "cam1.motion>cam1.popup", "cam1.motion>log.motion", "test.minute", "cam1.lost", "cam1.lost>cam1.rec", "cam1.restored" }, MapIds(manager));
+    }
+
+    [Fact]
+    public void UnsavedChangesAreOfferedForSavingAndRefreshReloads()
+    {
+        var manager = StartEventManager();
+        using (var form = OpenMainForm())
+        {
+            var map = Find<DataGridView>(form, "dataGridEventMap");
+            Select(map, "Door opened");
+            Click(form, "buttonRemoveEvent");
+            AnswerMessageBox("Cancel");
+            Click(form, "buttonClose");
+            Assert.True(form.Visible);
+            Assert.Contains("door.open", MapIds(manager));
+
+            AnswerMessageBox("Yes");
+            OnDialog<DeviceConfiguratorForm>(dialog => Click(dialog, "buttonOK"));
+            ClickMenu(form, "toolsConfigureMenuItem");
+            WaitForLists(form);
+            Assert.DoesNotContain("door.open", MapIds(manager));
+
+            Select(map, "Every minute");
+            Click(form, "buttonRemoveEvent");
+            ClickMenu(form, "toolsRefreshMenuItem");
+            WaitForLists(form);
+            Assert.Contains("Test sequence -> Every minute | ", Cells(map));
+
+            Select(map, "Every minute");
+            Click(form, "buttonRemoveEvent");
+            AnswerMessageBox("No");
+            Click(form, "buttonClose");
+            Assert.False(form.Visible);
+        }
+        Assert.Contains("test.minute", MapIds(manager));
+    }
+
+    [Fact]
+    public void ConfigureAddsEditsAndRemovesDevicesEventsAndActions()
+    {
+        StartEventManager();
+        using (var form = OpenMainForm())
+        {
+            OnDialog<DeviceConfiguratorForm>(dialog =>
+            {
+                var tree = Find<TreeView>(dialog, "treeViewDevices");
+                Func<string, TreeNode> node = text => tree.Nodes.Cast<TreeNode>().SelectMany(d => new[] { d }.Concat(d.Nodes.Cast<TreeNode>())).First(n => n.Text == text);
+                Find<FilterControl>(dialog, "filterControl").Text = "minute";
+                Assert.Equal(new[] { "Test sequence\\Every minute" }, tree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()).Select(n => n.FullPath));
+                Find<FilterControl>(dialog, "filterControl").Text = "";
+
+                OnDialog<DeviceEditorForm>(editor =>
+                {
+                    var types = Find<ComboBox>(editor, "comboBoxType");
+                    types.SelectedItem = types.Items.Cast<IEMType>().Single(t => t.Title == "DVR client");
+                    Find<TextBox>(editor, "textBoxTitle").Text = "Lobby desk";
+                    Find<RadioButton>(editor, "radioButtonSpecificClient").Checked = true;
+                    Find<TextBox>(editor, "textBoxClientName").Text = "LOBBY-02";
+                    Click(editor, "buttonOK");
+                });
+                Click(dialog, "buttonAddDevice");
+                Assert.Equal("Lobby desk", tree.SelectedNode.Text);
+                Assert.Contains("Title=\"Lobby desk\" Type=\"Client\" ClientName=\"LOBBY-02\"", SavedState());
+
+                tree.SelectedNode = node("Test sequence");
+                OnDialog<EventEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Every hour"; Click(editor, "buttonOK"); });
+                Click(dialog, "buttonAddEvent");
+                tree.SelectedNode = node("Program runner");
+                OnDialog<ActionEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Run backup"; Click(editor, "buttonOK"); });
+                Click(dialog, "buttonAddAction");
+
+                tree.SelectedNode = node("Camera 1");
+                OnDialog<DeviceEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Gate camera"; Click(editor, "buttonOK"); });
+                Click(dialog, "buttonEdit");
+                tree.SelectedNode = node("Every minute");
+                OnDialog<EventEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Each minute"; Click(editor, "buttonOK"); });
+                Click(dialog, "buttonEdit");
+                tree.SelectedNode = node("Notify guard");
+                OnDialog<ActionEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Call guard"; Click(editor, "buttonOK"); });
+                Click(dialog, "buttonEdit");
+
+                tree.SelectedNode = node("Night check");
+                Click(dialog, "buttonRemove");
+                tree.SelectedNode = node("Lobby desk");
+                Click(dialog, "buttonRemove");
+                Assert.Equal(new[] { "Application log", "Gate camera", "Operator desk", "Program runner", "Test sequence" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+
+                tree.SelectedNode = node("Every hour");
+                Click(dialog, "buttonOK");
+            });
+            ClickMenu(form, "toolsConfigureMenuItem");
+            WaitForLists(form);
+            Assert.True(Row(Find<DataGridView>(form, "dataGridEvents"), "Every hour").Selected);
+        }
+        string state = SavedState();
+        foreach (var expected in new[] { "Title=\"Every hour\"", "Title=\"Run backup\"", "Title=\"Gate camera\"", "Title=\"Each minute\"", "Title=\"Call guard\"" })
+            Assert.Contains(expected, state);
+        Assert.DoesNotContain("Night check", state);
+        Assert.DoesNotContain("Lobby desk", state);
+    }
+
+    [Fact]
+    public void RowMenusAddAndEditEventsAndActionsOfTheRowsDevice()
+    {
+        StartEventManager();
+        using (var form = OpenMainForm())
+        {
+            var events = Find<DataGridView>(form, "dataGridEvents");
+            RightClick(events, Row(events, "Every minute").Index);
+            OnDialog<EventEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Every second"; Click(editor, "buttonOK"); });
+            Click(Field<ToolStripMenuItem>(form, "addEventToolStripMenuItem"));
+            Assert.Equal("Test sequence | Every second", Cells(events)[Row(events, "Every second").Index]);
+            Assert.True(Row(events, "Every second").Selected);
+
+            RightClick(events, Row(events, "Video lost").Index);
+            OnDialog<EventEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Signal lost"; Click(editor, "buttonOK"); });
+            Click(Field<ToolStripMenuItem>(form, "editEventToolStripMenuItem"));
+
+            var actions = Find<DataGridView>(form, "dataGridActions");
+            RightClick(actions, Row(actions, "Log motion").Index);
+            OnDialog<ActionEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Log alarm"; Click(editor, "buttonOK"); });
+            Click(Field<ToolStripMenuItem>(form, "addActionToolStripMenuItem"));
+            RightClick(actions, Row(actions, "Notify guard").Index);
+            OnDialog<ActionEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Call guard"; Click(editor, "buttonOK"); });
+            Click(Field<ToolStripMenuItem>(form, "editActionToolStripMenuItem"));
+
+            Assert.Contains("Camera 1 | Signal lost", Cells(events));
+            Assert.Contains("Application log | Log alarm", Cells(actions));
+            Assert.Contains("Program runner | Call guard", Cells(actions));
+        }
+        string state = SavedState();
+        foreach (var expected in new[] { "Title=\"Every second\" Type=\"periodic\"", "Title=\"Signal lost\"", "Title=\"Log alarm\" Type=\"write_log\"", "Title=\"Call guard\"" })
+            Assert.Contains(expected, state);
+    }
+}
