@@ -27,6 +27,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
 			comboBoxType.Name = "comboBoxType";
 			comboBoxType.SetBounds(90, 12, 238, 21);
 			comboBoxType.DropDownStyle = ComboBoxStyle.DropDownList;
+			comboBoxType.FormattingEnabled = true;
 			comboBoxType.Format += (s, e) => e.Value = ((IEMType)e.ListItem).Title;
 			comboBoxType.SelectedIndexChanged += (s, e) => OnTypeSelected(SelectedType);
 			labelTitle.Text = "Title:";
