@@ -6,22 +6,6 @@ using Xunit;
 
 public class DVRServerToolsEventTests
 {
-    // A test's own event source: its container hands out itself as the connection point, which
-    // records Advise and Unadvise and keeps the sinks by cookie.
-    private sealed class FakeSource : IConnectionPointContainer, IConnectionPoint
-    {
-        public Guid Asked;
-        public readonly Dictionary<int, object> Sinks = new Dictionary<int, object>();
-        public readonly List<int> Unadvised = new List<int>();
-        public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { Asked = riid; ppCP = this; }
-        public void Advise(object pUnkSink, out int pdwCookie) { pdwCookie = Sinks.Count + Unadvised.Count + 1; Sinks.Add(pdwCookie, pUnkSink); }
-        public void Unadvise(int dwCookie) { Sinks.Remove(dwCookie); Unadvised.Add(dwCookie); }
-        public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotSupportedException();
-        public void GetConnectionInterface(out Guid pIID) => throw new NotSupportedException();
-        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) => throw new NotSupportedException();
-        public void EnumConnections(out IEnumConnections ppEnum) => throw new NotSupportedException();
-    }
-
     // The last remove releases the connection point with Marshal.ReleaseComObject, which refuses
     // the managed fake (on Mono as on .NET) with an ArgumentException for its parameter "o".
     private static void AssertReleases(Action lastRemove) => Assert.Equal("o", Assert.Throws<ArgumentException>(lastRemove).ParamName);
@@ -29,7 +13,7 @@ public class DVRServerToolsEventTests
     [Fact]
     public void ProviderAdvisesOnFirstHandlerRelaysTheSourceCallAndUnadvisesOnRemove()
     {
-        var source = new FakeSource();
+        var source = new FakeConnectionPointSource();
         ISampleSourceEvents_Event events = new ISampleSourceEvents_EventProvider(source);
         Assert.Empty(source.Sinks);
         var received = new List<object[]>();
@@ -49,7 +33,7 @@ public class DVRServerToolsEventTests
     public void ProviderRules()
     {
         // Two handlers of one event: each has its own sink and cookie, and a remove takes only its own.
-        var source = new FakeSource();
+        var source = new FakeConnectionPointSource();
         _HostPingWindowEvents_Event events = new _HostPingWindowEvents_EventProvider(source);
         var calls = new List<string>();
         _HostPingWindowEvents_CompletedEventHandler first = (status, time) => calls.Add("first"), second = (status, time) => calls.Add("second");
@@ -69,7 +53,7 @@ public class DVRServerToolsEventTests
         Assert.Equal(new[] { 1, 2 }, source.Unadvised);
 
         // Dispose unadvises the sinks still advised.
-        source = new FakeSource();
+        source = new FakeConnectionPointSource();
         var provider = new _HostPingWindowEvents_EventProvider(source);
         provider.add_Completed(first);
         provider.add_Completed(second);

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using DVRServerTools;
@@ -14,13 +13,9 @@ namespace DVRClient
     public static class Host
     {
         const uint CLSCTX_LOCAL_SERVER = 4, REGCLS_MULTIPLEUSE = 1;
-        const int RTLD_NOW = 2;
         static readonly object sync = new object();
         static ClassFactory factory;
         static int started;
-
-        [DllImport("libdl.so.2")]
-        static extern IntPtr dlopen(string path, int flags);
 
         [DllImport("ole32.dll")]
         static extern int CoRegisterClassObject(ref Guid clsid, [MarshalAs(UnmanagedType.IUnknown)] object factory,
@@ -39,15 +34,7 @@ namespace DVRClient
             lock (sync)
             {
                 if (factory == null)
-                {
-                    // Test runners may shadow-copy the assemblies away from the libraries: loaded
-                    // from this assembly's original folder, every later DllImport of them by name
-                    // finds them by soname.
-                    string folder = Path.GetDirectoryName(new Uri(typeof(Host).Assembly.CodeBase).LocalPath);
-                    foreach (var library in new[] { "ole32.dll", "ntdll.dll", "user32.dll" })
-                        dlopen(Path.Combine(folder, library), RTLD_NOW);
                     factory = RegisterClassFactory();
-                }
                 string name = "DVRClient.EventManager." + Process.GetCurrentProcess().Id + "." + ++started;
                 RunningObjects.Register(name, manager);
                 Manager = manager;
