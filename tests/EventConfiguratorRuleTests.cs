@@ -43,6 +43,15 @@ public class EventConfiguratorRuleTests
 
         update.Invoke(null, new object[] { grid, new List<DataGridViewRow> { NewRow("0") }, byFirstCell });
         Assert.Equal(new[] { "0 | 0" }, Cells(grid));
+
+        // A filtered grid whose current row is removed by the merge: the new row in its place can
+        // be made current.
+        grid = Grid("A", "B", "C");
+        grid.Rows[0].Visible = grid.Rows[1].Visible = false;
+        grid.CurrentCell = grid.Rows[2].Cells[0];
+        update.Invoke(null, new object[] { grid, new List<DataGridViewRow> { NewRow("A"), NewRow("B"), NewRow("D") }, byFirstCell });
+        grid.CurrentCell = grid.Rows[2].Cells[0];
+        Assert.Equal("D", grid.CurrentCell.Value);
     }
 
     [Fact]

@@ -289,6 +289,12 @@ namespace Ralsavel.DVRClient.EventConfigurator
         static void UpdateGridRows(DataGridView grid, List<DataGridViewRow> newRows, Comparison<DataGridViewRow> compareRows)
             {
             grid.SuspendLayout();
+            // Filtering hides rows, and every caller has just cleared its filter text, so all rows
+            // are shown again to match the empty filter. This comes before the merge, because a
+            // grid that removes its current row while other rows are hidden can lose track of its
+            // current cell.
+            foreach (DataGridViewRow row in grid.Rows)
+                row.Visible = true;
             int i = 0;
             int j = 0;
             for (; i < grid.Rows.Count && j < newRows.Count; )
@@ -312,10 +318,6 @@ namespace Ralsavel.DVRClient.EventConfigurator
                 grid.Rows.RemoveAt(i);
             while (j < newRows.Count)
                 grid.Rows.Add(newRows[j++]);
-            // Filtering hides rows, and every caller has just cleared its filter text, so all rows
-            // are shown again to match the empty filter.
-            foreach (DataGridViewRow row in grid.Rows)
-                row.Visible = true;
             grid.ResumeLayout();
             }
 
