@@ -1,9 +1,11 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DVRServerEventsShared;
 using Ralsavel.DVRClient.EventConfigurator;
+using Ralsavel.Helpers;
 using Xunit;
 using static ConfiguratorUi;
 
@@ -225,5 +227,28 @@ public class EventConfiguratorTests
         string state = SavedState();
         foreach (var expected in new[] { "Title=\"Every second\" Type=\"periodic\"", "Title=\"Signal lost\"", "Title=\"Log alarm\" Type=\"write_log\"", "Title=\"Call guard\"" })
             Assert.Contains(expected, state);
+    }
+
+    [Fact]
+    public void MainWindowAnswersItsMessagesAndPassesOthersOn()
+    {
+        StartEventManager();
+        using (var form = OpenMainForm())
+        {
+            var wndProc = typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<uint, IntPtr> send = msg =>
+            {
+                var args = new object[] { Message.Create(form.Handle, (int)msg, IntPtr.Zero, IntPtr.Zero) };
+                wndProc.Invoke(form, args);
+                return ((Message)args[0]).Result;
+            };
+            Assert.Equal((IntPtr)1, send(WinApi.RegisterWindowMessage("RM_IS_MAIN_WINDOW")));
+            // Under Xvfb there is no window manager to show the activation, so only its answer is seen.
+            Assert.Equal(IntPtr.Zero, send(WinApi.RegisterWindowMessage("RM_SET_ACTIVE")));
+            Assert.True(form.Visible);
+            const uint WM_CLOSE = 0x0010;
+            Assert.Equal(IntPtr.Zero, send(WM_CLOSE));
+            Assert.True(form.IsDisposed);
+        }
     }
 }

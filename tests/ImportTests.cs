@@ -66,9 +66,14 @@ public class ImportTests
         Assert.Contains("Title=\"Video lost\" Type=\"video_lost\" Edit=\"Rename\" Delay=\"20\"", state);
         Assert.Contains("Type=\"error\"", state);
 
-        File.WriteAllText(Path.Combine(folder, "EventService.cfg"), "[Camera 1]\nconfig=SERVER_DEVICE\nl=VIDEO_LOST\n[Test sequence]\nconfig=SERVER_DEVICE\ni=DIGITAL_INPUT\n[Camera 1 ]\nconfig=SOMETHING\n");
+        // Camera 1 is the one server device: video lost without a delay fails, and so does an
+        // unknown source type.
+        File.WriteAllText(Path.Combine(folder, "EventService.cfg"), "[Camera 1]\nconfig=SERVER_DEVICE\nl=VIDEO_LOST\n[Test sequence]\nconfig=SOMETHING\n");
         Import.ImportEvents(Path.Combine(folder, "EventService.cfg"), out failed);
-        Assert.Equal(new[] { "Camera 1", "Test sequence" }, failed.Take(2));
+        Assert.Equal(new[] { "Camera 1", "Test sequence" }, failed);
+        File.WriteAllText(Path.Combine(folder, "EventService.cfg"), "[Camera 1]\nconfig=SERVER_DEVICE\ni=DIGITAL_INPUT\n");
+        Import.ImportEvents(Path.Combine(folder, "EventService.cfg"), out failed);
+        Assert.Equal(new[] { "Camera 1" }, failed);
     }
 
     [Fact]

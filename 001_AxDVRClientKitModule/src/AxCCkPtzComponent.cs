@@ -26,7 +26,7 @@ namespace AxDVRClientKitModule
 
         private AxHost.ConnectionPointCookie cookie;
 
-        // The control's CLSID is not in the shipped files and none is recalled: the empty GUID stands in for it.
+        // The files do not give the control's CLSID.
         public AxCCkPtzComponent() : base("00000000-0000-0000-0000-000000000000")
         {
         }

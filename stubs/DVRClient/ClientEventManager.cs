@@ -1,4 +1,4 @@
-// Part of the stand-in DVR client (see ARCHITECTURE.md), not of the DVR system and not a defect:
+// Part of the stand-in DVR client (see the README), not of the DVR system:
 // an in-memory event manager that does the real work of IClientEventManager, loaded from and
 // saved to the data file format (see sample.xml).
 using System;

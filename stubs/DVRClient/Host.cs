@@ -1,10 +1,9 @@
-// Part of the stand-in DVR client (see ARCHITECTURE.md), not of the DVR system and not a defect:
+// Part of the stand-in DVR client (see the README), not of the DVR system:
 // it registers event managers as running objects and serves the COM creation of
 // CRunningObjectsClass, through the class factory it registers with the stand-in ole32.dll.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using DVRServerTools;
 
@@ -42,11 +41,6 @@ namespace DVRClient
             }
         }
 
-        /// <summary>
-        /// Not inlined: Mono binds a DllImport when it compiles the calling method, which must
-        /// happen after the libraries are loaded.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static ClassFactory RegisterClassFactory()
         {
             var created = new ClassFactory();

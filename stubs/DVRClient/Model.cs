@@ -1,4 +1,4 @@
-// Part of the stand-in DVR client (see ARCHITECTURE.md), not of the DVR system and not a defect:
+// Part of the stand-in DVR client (see the README), not of the DVR system:
 // the devices, events, actions, configs, type lists and event map of its in-memory event manager.
 using System;
 using System.Collections.Generic;

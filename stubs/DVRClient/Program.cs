@@ -1,4 +1,4 @@
-// Part of the stand-in DVR client (see ARCHITECTURE.md), not of the DVR system and not a defect:
+// Part of the stand-in DVR client (see the README), not of the DVR system:
 // `DVRClient.exe <data.xml>` loads the event manager from the data file, runs the event
 // configurator in this process with the manager's running object name, then prints the final
 // state, in the data file format, to standard output and exits with the configurator's exit code.

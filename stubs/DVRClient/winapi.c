@@ -1,7 +1,7 @@
 /* A stand-in for the Windows calls the event configurator and Mono's COM interop make, which
- * this machine lacks (see ARCHITECTURE.md, "The stand-in DVR client"). The build compiles this
- * one file three times, as ole32.dll, ntdll.dll and user32.dll (each with that soname), into the
- * stand-in DVR client's output. It is not part of the DVR system. */
+ * this machine lacks (see the README). The build compiles this one file three times, as
+ * ole32.dll, ntdll.dll and user32.dll (each with that soname), into the stand-in DVR client's
+ * output. It is not part of the DVR system. */
 #include <pthread.h>
 #include <stdint.h>
 #include <stdlib.h>
