@@ -18,6 +18,10 @@ public class DVRClientKitTests
         Assert.Equal(typeof(_DVRClientKitEvents).GUID, source.Asked);
         ((_DVRClientKitEvents)Assert.Single(source.Sinks.Values)).OnStoredStreamError(null, -5);
         Assert.Equal(new[] { -5 }, received);
+
+        // Dispose runs the finalizer's cleanup, which unadvises the sink.
+        ((IDisposable)events).Dispose();
+        Assert.Equal(new[] { 1 }, source.Unadvised);
     }
 
     [Fact]

@@ -36,7 +36,7 @@ public class EventConfiguratorRuleTests
         Comparison<DataGridViewRow> byFirstCell = (r1, r2) => string.Compare((string)r1.Cells[0].Value, (string)r2.Cells[0].Value, StringComparison.Ordinal);
         update.Invoke(null, new object[] { grid, new List<DataGridViewRow> { NewRow("A|new"), NewRow("B"), NewRow("D"), NewRow("E") }, byFirstCell });
 
-        Assert.Equal(new[] { "A | old", "B | B", "D | D", "E | E" }, Cells(grid));
+        Assert.Equal(new[] { "A | new", "B | B", "D | D", "E | E" }, Cells(grid));
         Assert.Same(kept[0], grid.Rows[0]);
         Assert.Same(kept[2], grid.Rows[2]);
         Assert.True(grid.Rows.Cast<DataGridViewRow>().All(r => r.Visible));
@@ -64,6 +64,10 @@ public class EventConfiguratorRuleTests
         Assert.Equal(new[] { "Door | Opened" }, Cells(grid, true));
         DataGridTools.FilterRows(grid, cell => StringTools.Contains((string)cell.Value, "", StringComparison.OrdinalIgnoreCase));
         Assert.Equal(3, Cells(grid, true).Length);
+        // The row for a user's additions stays as it is.
+        grid.AllowUserToAddRows = true;
+        DataGridTools.FilterRows(grid, cell => StringTools.Contains((string)cell.Value, "door", StringComparison.OrdinalIgnoreCase));
+        Assert.Equal(new[] { "Door | Opened", " | " }, Cells(grid, true));
 
         var camera = new TreeNode("Camera", new[] { new TreeNode("Motion"), new TreeNode("Video lost") });
         var nodes = new List<TreeNode> { camera, new TreeNode("Door", new[] { new TreeNode("Opened") }), new TreeNode("Motion sensor") };
@@ -92,6 +96,19 @@ public class EventConfiguratorRuleTests
             Assert.True(removable("Night check"));
             Assert.False(removable("Log motion"));
             Assert.True(removable("Notify guard"));
+
+            // A filter that leaves no node leaves nothing to add to, edit or remove.
+            Find<FilterControl>(dialog, "filterControl").Text = "nothing";
+            Assert.Empty(tree.Nodes);
+            Assert.False(Find<Button>(dialog, "buttonAddEvent").Enabled || Find<Button>(dialog, "buttonAddAction").Enabled || Find<Button>(dialog, "buttonEdit").Enabled || Find<Button>(dialog, "buttonRemove").Enabled);
+            Raise(tree, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        // A client device that may not be renamed shows its title locked.
+        using (var editor = new DeviceEditorForm(EventManager.GetDeviceConfig(EventManager.GetDevices().First(d => d.Title == "Operator desk"))))
+        {
+            editor.Show();
+            Assert.False(Find<TextBox>(editor, "textBoxTitle").Enabled);
         }
     }
 }

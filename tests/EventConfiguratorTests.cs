@@ -1,8 +1,10 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DVRClient;
 using DVRServerEventsShared;
 using Ralsavel.DVRClient.EventConfigurator;
 using Ralsavel.Helpers;
@@ -44,6 +46,20 @@ public class EventConfiguratorTests
             }, Cells(map));
             Assert.Equal(Color.Crimson, Row(map, "Sound siren").Cells[1].Style.ForeColor);
             Assert.Equal(Color.Crimson, Row(map, "Door opened").Cells[0].Style.ForeColor);
+        }
+
+        // A refresh that fails, here on two events of one identifier, shows its error and still
+        // gives the window back.
+        string duplicate = Path.Combine(Path.GetTempPath(), "duplicate-" + Guid.NewGuid().ToString("N") + ".xml");
+        File.WriteAllText(duplicate, File.ReadAllText(SampleData).Replace("test.night", "test.minute"));
+        EventManager.Initialize(Host.Start(duplicate));
+        EventManager.ClearCache();
+        using (var form = new EventToActionMapForm())
+        {
+            form.Show();
+            Assert.Throws<ArgumentException>(() => WaitForLists(form));
+            WaitForLists(form);
+            Assert.True(Find<Button>(form, "buttonClose").Enabled);
         }
     }
 
@@ -118,6 +134,10 @@ public class EventConfiguratorTests
 
             Select(map, "Every minute");
             Click(form, "buttonRemoveEvent");
+            AnswerMessageBox("Cancel");
+            ClickMenu(form, "toolsRefreshMenuItem");
+            Assert.False(Find<Panel>(form, "panelLoading").Visible);
+            AnswerMessageBox("No");
             ClickMenu(form, "toolsRefreshMenuItem");
             WaitForLists(form);
             Assert.Contains("Test sequence -> Every minute | ", Cells(map));
@@ -157,6 +177,10 @@ public class EventConfiguratorTests
                 Click(dialog, "buttonAddDevice");
                 Assert.Equal("Lobby desk", tree.SelectedNode.Text);
                 Assert.Contains("Title=\"Lobby desk\" Type=\"Client\" ClientName=\"LOBBY-02\"", SavedState());
+                var filter = Find<FilterControl>(dialog, "filterControl");
+                filter.Text = "desk";
+                Assert.Equal(new[] { "Lobby desk", "Operator desk" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+                filter.Text = "";
 
                 tree.SelectedNode = node("Test sequence");
                 OnDialog<EventEditorForm>(editor => { Find<TextBox>(editor, "textBoxTitle").Text = "Every hour"; Click(editor, "buttonOK"); });
@@ -179,7 +203,13 @@ public class EventConfiguratorTests
                 Click(dialog, "buttonRemove");
                 tree.SelectedNode = node("Lobby desk");
                 Click(dialog, "buttonRemove");
+                // What was added, renamed and removed stays so when the filter changes.
+                filter.Text = "desk";
+                filter.Text = "";
                 Assert.Equal(new[] { "Application log", "Gate camera", "Operator desk", "Program runner", "Test sequence" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+                Assert.Equal(new[] { "Application log\\Log motion", "Gate camera\\Emergency recording", "Gate camera\\Motion detected", "Gate camera\\Pop up video", "Gate camera\\Video lost", "Gate camera\\Video restored",
+                    "Operator desk\\Pop up camera 1", "Program runner\\Call guard", "Program runner\\Run backup", "Test sequence\\Each minute", "Test sequence\\Every hour" },
+                    tree.Nodes.Cast<TreeNode>().SelectMany(d => d.Nodes.Cast<TreeNode>()).Select(n => n.FullPath).OrderBy(t => t, StringComparer.Ordinal));
 
                 tree.SelectedNode = node("Every hour");
                 Click(dialog, "buttonOK");
@@ -187,6 +217,9 @@ public class EventConfiguratorTests
             ClickMenu(form, "toolsConfigureMenuItem");
             WaitForLists(form);
             Assert.True(Row(Find<DataGridView>(form, "dataGridEvents"), "Every hour").Selected);
+            // Refresh shows the titles given in the dialog.
+            Assert.Contains("Gate camera | Video lost", Cells(Find<DataGridView>(form, "dataGridEvents")));
+            Assert.Contains("Test sequence | Each minute", Cells(Find<DataGridView>(form, "dataGridEvents")));
         }
         string state = SavedState();
         foreach (var expected in new[] { "Title=\"Every hour\"", "Title=\"Run backup\"", "Title=\"Gate camera\"", "Title=\"Each minute\"", "Title=\"Call guard\"" })

@@ -81,11 +81,12 @@ public class ImportTests
     {
         string folder = Folder("",
             "[Camera 1]\nMotion detected=PTZ_PRESET, Camera 1, 3\nVideo lost=SHOW_VIDEO, Camera 1, Camera 2\nVideo restored=EMERGENCY_REC, Camera 1, 45\n" +
-            "Door=PTZ_PRESET, Camera 1, high\nGate=PTZ_PRESET, Camera 9, 1\nSiren=SOUND, loud\n");
+            "Door=PTZ_PRESET, Camera 1, high\nGate=PTZ_PRESET, Camera 9, 1\nSiren=SOUND, loud\n" +
+            "[Test sequence]\nEvery minute=EMERGENCY_REC\nNight check=EXECUTE_PROGRAM\nFire=EVENT_LOG, fire\n[Fire panel]\nAlarm=EVENT_LOG, fire\n");
         var manager = StartEventManager();
         string[] failed;
         Import.ImportActions(Path.Combine(folder, "EventService.cfg.automap"), out failed);
-        Assert.Equal(new[] { "Camera 1 : Door", "Camera 1 : Gate", "Camera 1 : Siren" }, failed);
+        Assert.Equal(new[] { "Camera 1 : Door", "Camera 1 : Gate", "Camera 1 : Siren", "Test sequence : Every minute", "Test sequence : Night check", "Test sequence : Fire", "Fire panel : Alarm" }, failed);
         var map = manager.GetEventMap();
         Assert.Equal(new[] { "Preset #3" }, map.GetActionsForEvent("cam1.motion").Select(a => a.Title).Where(t => t.StartsWith("Preset")));
         Assert.Equal(new[] { "cam1.popup" }, map.GetActionsForEvent("cam1.lost").Select(a => a.Identifier));
@@ -94,5 +95,6 @@ public class ImportTests
         Assert.Contains("Title=\"Pop up video\" Type=\"show_video\" Edit=\"Rename\" VideoSource=\"Camera 2\"", state);
         Assert.Contains("Title=\"Emergency recording\" Type=\"emergency_rec\" Edit=\"Rename\" Delay=\"45\"", state);
         Assert.Contains("Title=\"Preset #3\" Type=\"go_preset\" Preset=\"3\"", state);
+        Assert.DoesNotContain("Text=\"fire\"", state);
     }
 }

@@ -73,6 +73,9 @@ namespace Ralsavel.DVRClient.EventConfigurator
             grid.SuspendLayout();
             foreach (DataGridViewRow row in grid.Rows)
             {
+                // The row for a user's additions can't be hidden, and is left as it is.
+                if (row.IsNewRow)
+                    continue;
                 // A row stays hidden unless at least one of its cells meets the condition; a row
                 // with no cells stays hidden.
                 row.Visible = false;
@@ -159,6 +162,10 @@ namespace Ralsavel.DVRClient.EventConfigurator
             string value = (string)grid.Rows[startRowIndex].Cells[сolumnIndex].Value;
             SolidBrush textBrush = new SolidBrush(cellsSelected ? grid.DefaultCellStyle.SelectionForeColor : grid.DefaultCellStyle.ForeColor);
             g.DrawString(value, grid.DefaultCellStyle.Font, textBrush, cropRect);
+            textBrush.Dispose();
+            gridPen.Dispose();
+            backBrush.Dispose();
+            g.Dispose();
         }
     }
 }

@@ -234,6 +234,16 @@ namespace Ralsavel.DVRClient.EventConfigurator
       this.FilterDeviceList("");
     }
 
+    /// <summary>
+    /// The tree shows clones of deviceNodes, so a device whose title, events or actions change in
+    /// the tree is built again in deviceNodes, where the next filtering starts from.
+    /// </summary>
+    private void UpdateDeviceNode(TreeNode deviceNode)
+    {
+      var index = this.deviceNodes.FindIndex(n => n.Tag == deviceNode.Tag);
+      this.deviceNodes[index] = CreateDeviceNode((DVRServerEvents.IEMDevice)deviceNode.Tag);
+    }
+
     private void FilterDeviceList(string filterText)
     {
       // The predicate compares node titles ignoring case, using the text passed in from the filter
@@ -255,6 +265,13 @@ namespace Ralsavel.DVRClient.EventConfigurator
         // device.
         this.treeViewDevices.SelectedNode = this.treeViewDevices.Nodes[0];
       }
+      else
+      {
+        // No node is left to select. Clearing the nodes raises no AfterSelect, so the buttons are
+        // set here as for no selection.
+        this.treeViewDevices.SelectedNode = null;
+        this.treeViewDevices_AfterSelect(this.treeViewDevices, null);
+      }
     }
 
     /// <summary>
@@ -267,6 +284,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
       if (this.treeViewDevices.SelectedNode == null)
       {
         this.buttonAddEvent.Enabled = false;
+        this.buttonAddAction.Enabled = false;
         this.buttonEdit.Enabled = false;
         this.buttonRemove.Enabled = false;
         return;
@@ -553,8 +571,9 @@ namespace Ralsavel.DVRClient.EventConfigurator
         // Create device node
         var node = CreateDeviceNode(device);
 
-        // Add new device to device list
+        // Add new device to device list, and to the list that filtering starts from
         this.treeViewDevices.Nodes.Add(node);
+        this.deviceNodes.Add(node);
 
         // Select added node
         this.treeViewDevices.SelectedNode = node;
@@ -587,6 +606,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
         // Expand device node
         deviceNode.Expand();
+        this.UpdateDeviceNode(deviceNode);
       }
     }
 
@@ -613,6 +633,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
         // Expand device node
         deviceNode.Expand();
+        this.UpdateDeviceNode(deviceNode);
       }
     }
 
@@ -627,6 +648,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
       {
         // Update node title
         node.Text = device.Title;
+        this.UpdateDeviceNode(node);
       }
     }
 
@@ -642,6 +664,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
       {
         // Update node title
         node.Text = @event.Title;
+        this.UpdateDeviceNode(deviceNode);
       }
     }
 
@@ -657,6 +680,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
       {
         // Update node title
         node.Text = action.Title;
+        this.UpdateDeviceNode(deviceNode);
       }
     }
 
@@ -684,6 +708,12 @@ namespace Ralsavel.DVRClient.EventConfigurator
     /// </summary>
     private void treeViewEvents_DoubleClick(object sender, EventArgs e)
     {
+      // A filter can leave no node to edit.
+      if (this.treeViewDevices.SelectedNode == null)
+      {
+        return;
+      }
+
       // Call corresponding (configure) handler
       this.buttonEdit_Click(sender, e);
     }
@@ -695,8 +725,9 @@ namespace Ralsavel.DVRClient.EventConfigurator
       // Remove device
       RemoveDevice((DVRServerEvents.IEMDevice)node.Tag);
 
-      // Remove device node
+      // Remove device node, also from the list that filtering starts from
       this.treeViewDevices.Nodes.Remove(node);
+      this.deviceNodes.RemoveAll(n => n.Tag == node.Tag);
     }
 
     private void buttonRemoveEvent_Click(object sender, EventArgs e)
@@ -710,6 +741,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
       // Remove event node
       deviceNode.Nodes.Remove(node);
+      this.UpdateDeviceNode(deviceNode);
     }
 
     private void buttonRemoveAction_Click(object sender, EventArgs e)
@@ -723,6 +755,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
       // Remove action node
       deviceNode.Nodes.Remove(node);
+      this.UpdateDeviceNode(deviceNode);
     }
 
     private void buttonRemove_Click(object sender, EventArgs e)

@@ -72,19 +72,27 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
         /// <summary>
         /// Runs on a worker thread while the panels are disabled. Dictionary.Add throws if two
-        /// events or two actions share an Identifier.
+        /// events or two actions share an Identifier; such an error, or one of the event manager,
+        /// is handed to the UI thread's exception handler, and the refresh still ends.
         /// </summary>
         void RefreshLists_ThreadStart()
             {
-            EventManager.ClearCache();
-            eventById.Clear();
-            actionById.Clear();
-            foreach (IEMDevice dev in EventManager.GetDevices())
+            try
                 {
-                foreach (IEMEvent ev in dev.Events)
-                    eventById.Add(ev.Identifier, ev);
-                foreach (IEMAction act in dev.Actions)
-                    actionById.Add(act.Identifier, act);
+                EventManager.ClearCache();
+                eventById.Clear();
+                actionById.Clear();
+                foreach (IEMDevice dev in EventManager.GetDevices())
+                    {
+                    foreach (IEMEvent ev in dev.Events)
+                        eventById.Add(ev.Identifier, ev);
+                    foreach (IEMAction act in dev.Actions)
+                        actionById.Add(act.Identifier, act);
+                    }
+                }
+            catch (Exception ex)
+                {
+                BeginInvoke(new Action(() => Application.OnThreadException(ex)));
                 }
             // Grid and control updates must happen on the UI thread, so the rest of the refresh is
             // marshalled back with BeginInvoke.
@@ -301,11 +309,19 @@ namespace Ralsavel.DVRClient.EventConfigurator
                 {
                 // A negative result means the grid row is absent from the new list and is removed.
                 // A positive result means the new row is missing from the grid and goes in before
-                // it. On a match the existing grid row stays and newRows[j] is dropped, so its
-                // text and colours are not applied.
+                // it. On a match the existing grid row stays and takes the text, objects and
+                // colours of newRows[j].
                 int code = compareRows(grid.Rows[i], newRows[j]);
                 if (code == 0)
                     {
+                    foreach (DataGridViewCell cell in grid.Rows[i].Cells)
+                        {
+                        DataGridViewCell newCell = newRows[j].Cells[cell.ColumnIndex];
+                        cell.Value = newCell.Value;
+                        cell.Tag = newCell.Tag;
+                        cell.ToolTipText = newCell.ToolTipText;
+                        cell.Style = newCell.Style;
+                        }
                     i++;
                     j++;
                     }
@@ -628,6 +644,11 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
         void toolsRefreshMenuItem_Click(object sender, EventArgs e)
             {
+            // The refresh reloads the map from the server, so unsaved links are offered for saving
+            // first.
+            var res = ShowSaveEventMapDialog(true);
+            if (res == DialogResult.Cancel)
+                return;
             BeginRefreshLists();
             }
 

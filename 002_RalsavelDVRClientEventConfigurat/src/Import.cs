@@ -347,19 +347,18 @@ namespace Ralsavel.DVRClient.EventConfigurator
 			foreach (string strSourceName in configFile.GetSections())
 			{
 				string deviceName = strSourceName;
-				// Neither device nor event is null-checked here, so an unknown name ends in a
-				// NullReferenceException rather than a failure entry.
+				// An unknown device or event gives a failure entry, and no action is imported for it.
 				IEMDevice device = FindDevice(deviceName);
 
 				foreach (var eventActionPair in configFile.GetKeysAndValues(strSourceName))
 				{
 					string eventName = eventActionPair.Key;
-					IEMEvent evt = FindEvent(device, eventName);
+					IEMEvent evt = (device != null) ? FindEvent(device, eventName) : null;
 
 					string actionConfigParams = eventActionPair.Value;
 					IEMAction act;
 
-					if (ImportAction(actionConfigParams, out act) == false)
+					if (evt == null || ImportAction(actionConfigParams, out act) == false)
 					{
 						// Failures are reported as "device : event" and the remaining pairs are
 						// still processed.
@@ -384,9 +383,8 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
 			string[] components = strActionConfig.Split(new char[] { ',' }, 2);
 			string strCfgType = components[0].Trim();
-			// Indexing [1] requires at least one comma; a bare action type throws
-			// IndexOutOfRangeException.
-			string strConfigParams = components[1].Trim();
+			// A bare action type has empty parameters.
+			string strConfigParams = (components.Length > 1) ? components[1].Trim() : "";
 
 			switch (strCfgType.ToUpper())
 			{
@@ -519,8 +517,10 @@ namespace Ralsavel.DVRClient.EventConfigurator
 				return false;
 
 			IEMDeviceConfig deviceCfg = EventManager.GetDeviceConfig(device);
-			// Layout is "window mode, file path[, parameters]"; without a path, index [1] throws.
+			// Layout is "window mode, file path[, parameters]"; without a path the import fails.
 			string[] strConfigParamArray = strConfigParams.Split(new char[] { ',' });
+			if (strConfigParamArray.Length < 2)
+				return false;
 
 			IEMActionConfig actionCfg = deviceCfg.NewAction((int)EM_TYPE.run_program);
 

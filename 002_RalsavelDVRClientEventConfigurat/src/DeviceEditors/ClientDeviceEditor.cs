@@ -39,6 +39,7 @@ namespace Ralsavel.DVRClient.EventConfigurator.DeviceEditors
     {
       // Load device properties
       this.textBoxTitle.Text = config.Title;
+      this.textBoxTitle.Enabled = config.GetEditFlag(DVRServerEvents.EDIT_FLAG.Rename);
 
       // Load specified properties using device configuration
       var clientConfig = (DVRServerEvents.IEMClientDeviceConfig)config;
@@ -70,7 +71,6 @@ namespace Ralsavel.DVRClient.EventConfigurator.DeviceEditors
     public void SaveFields(DVRServerEvents.IEMDeviceConfig config)
     {
       config.Title = this.textBoxTitle.Text;
-      this.textBoxTitle.Enabled = !config.GetEditFlag(DVRServerEvents.EDIT_FLAG.Rename);
 
       // Save specified properties using device configuration
       var clientConfig = (DVRServerEvents.IEMClientDeviceConfig)config;
