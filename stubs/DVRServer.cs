@@ -1,5 +1,5 @@
 // Stand-in declaration of the DVR server's type library (namespace DVRServer), which was not
-// shipped: only the names that 003_DVRServerTools uses, without members (003 calls none) and
+// shipped: only the names that DVRServerTools uses, without members (it calls none) and
 // without GUIDs (the files give none).
 namespace DVRServer
 {
@@ -14,7 +14,7 @@ namespace DVRServer
     public interface IThreadContextAware { }
 
     /// <summary>
-    /// The server's context coclass; 003 passes it as an interface pointer.
+    /// The server's context coclass; DVRServerTools passes it as an interface pointer.
     /// </summary>
     public interface CContext { }
 }
