@@ -19,11 +19,8 @@ namespace DVRClientKitModule {
         /// run only while no helpers are registered.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pointOut = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
-            Guid guid = default(Guid);
-            guid = new Guid(new byte[] {58, 190, 11, 38, 218, 231, 251, 68, 163, 171, 227, 50, 130, 86, 48, 220});
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pointOut);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pointOut));
+            Guid guid = new Guid(new byte[] {58, 190, 11, 38, 218, 231, 251, 68, 163, 171, 227, 50, 130, 86, 48, 220});
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -27,11 +27,8 @@ namespace DVRClientKitModule {
         /// correct only because Init runs while no helpers exist.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pointOut = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
-            Guid guid = default(Guid);
-            guid = new Guid(new byte[] {14, 248, 104, 86, 87, 207, 10, 68, 179, 54, 66, 150, 200, 2, 131, 193});
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pointOut);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pointOut));
+            Guid guid = new Guid(new byte[] {14, 248, 104, 86, 87, 207, 10, 68, 179, 54, 66, 150, 200, 2, 131, 193});
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -28,11 +28,8 @@ namespace DVRClientKitModule {
         /// Init also resets the helper list, so it must run only while no helpers are registered.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pointOut = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
-            Guid guid = default(Guid);
-            guid = new Guid(new byte[] {111, 169, 127, 79, 41, 65, 141, 77, 163, 77, 141, 201, 108, 147, 166, 15});
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pointOut);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pointOut));
+            Guid guid = new Guid(new byte[] {111, 169, 127, 79, 41, 65, 141, 77, 163, 77, 141, 201, 108, 147, 166, 15});
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 

@@ -23,14 +23,12 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 	/// </summary>
 	private void Init()
 	{
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
 		// Identifies the outgoing event interface whose connection point the container is asked
 		// for. Each sink helper must implement that interface for Advise to accept it.
-		System.Guid tmp2 = new System.Guid(new byte[] { 0x6f, 0x99, 0x63, 0xb1, 0x60, 0x11, 0xee, 0x4f, 0xaa, 0x3a, 0x54, 0xa9, 0x25, 0xe2, 0x21, 0xe9 });
+		System.Guid guid = new System.Guid(new byte[] { 0x6f, 0x99, 0x63, 0xb1, 0x60, 0x11, 0xee, 0x4f, 0xaa, 0x3a, 0x54, 0xa9, 0x25, 0xe2, 0x21, 0xe9 });
 		// If the container reports failure, this throws and both fields stay unchanged, so the
 		// calling add method fails before anything is advised.
-		m_ConnectionPointContainer.FindConnectionPoint(ref tmp2, out tmp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+		m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
 		// The list is created together with the connection point and dropped together with it, so
 		// the two are either both null or both set.
 		m_aEventSinkHelpers = new System.Collections.ArrayList();

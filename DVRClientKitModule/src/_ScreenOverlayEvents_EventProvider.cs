@@ -19,11 +19,8 @@ namespace DVRClientKitModule {
         /// not run while helpers are registered.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint pointOut = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
-            Guid guid = default(Guid);
-            guid = new Guid(new byte[] {87, 117, 9, 162, 34, 247, 178, 69, 148, 203, 11, 75, 42, 172, 176, 80});
-            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out pointOut);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pointOut));
+            Guid guid = new Guid(new byte[] {87, 117, 9, 162, 34, 247, 178, 69, 148, 203, 11, 75, 42, 172, 176, 80});
+            m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 
