@@ -35,11 +35,9 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 ICkStoredStreamStitcherEvents_SinkHelper sinkHelper = new ICkStoredStreamStitcherEvents_SinkHelper();
-                int cookie = default(int);
                 // Advise comes before the helper is recorded, so a failure leaves the list
                 // unchanged.
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FinishedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }

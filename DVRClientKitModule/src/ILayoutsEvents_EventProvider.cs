@@ -43,11 +43,9 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 ILayoutsEvents_SinkHelper sinkHelper = new ILayoutsEvents_SinkHelper();
-                int cookie = default(int);
                 // Advise comes before the helper is listed. If it throws, the list never holds a
                 // helper without a valid cookie.
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -100,9 +98,7 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 ILayoutsEvents_SinkHelper sinkHelper = new ILayoutsEvents_SinkHelper();
-                int cookie = default(int);
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnSavingDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -151,9 +147,7 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 ILayoutsEvents_SinkHelper sinkHelper = new ILayoutsEvents_SinkHelper();
-                int cookie = default(int);
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnActivatingDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -201,9 +195,7 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 ILayoutsEvents_SinkHelper sinkHelper = new ILayoutsEvents_SinkHelper();
-                int cookie = default(int);
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnElementChangedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }

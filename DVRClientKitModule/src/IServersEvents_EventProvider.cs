@@ -45,12 +45,10 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 IServersEvents_SinkHelper sinkHelper = new IServersEvents_SinkHelper();
-                int cookie = default(int);
                 // Advise comes before the handler is assigned and the helper is listed. If Advise
                 // throws, the helper is never recorded, so no cookie is tracked without a
                 // registration.
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnAddedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -104,9 +102,7 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 IServersEvents_SinkHelper sinkHelper = new IServersEvents_SinkHelper();
-                int cookie = default(int);
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnRemovingDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -157,9 +153,7 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 IServersEvents_SinkHelper sinkHelper = new IServersEvents_SinkHelper();
-                int cookie = default(int);
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnSortedDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }

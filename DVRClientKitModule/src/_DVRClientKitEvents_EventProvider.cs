@@ -53,12 +53,10 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 			// Each subscription gets its own sink and its own cookie, so adding the same handler
 			// twice advises two sinks and needs two removes.
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
 			// Advise runs before the helper is listed. If it throws, the helper is never added, so
 			// the list only holds sinks that were actually advised.
-			m_ConnectionPoint.Advise(helper, out cookie);
 			// The cookie is kept so the remove method can unadvise exactly this sink and no other.
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			// Only this one delegate field is set on the helper. The remove methods rely on that,
 			// skipping any helper whose field for their event is null.
 			helper.m_OnServerConnectingDelegate = handler;
@@ -131,9 +129,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnServerConnectedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -184,9 +180,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnServerDisconnectingDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -237,9 +231,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnServerDisconnectedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -290,9 +282,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnSampleDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -343,9 +333,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnMotionDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -396,9 +384,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnNotificationDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -449,9 +435,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnStoredStreamSampleDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -502,9 +486,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnMotionStartedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -555,9 +537,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnMotionStoppedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -608,9 +588,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnRecorderActivatedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -661,9 +639,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnRecorderDeactivatedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -714,9 +690,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnStoredStreamBufferingDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -767,9 +741,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnStoredStreamFinishedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -820,9 +792,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnStoredStreamErrorDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -873,9 +843,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnStoredStreamSample2Delegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -926,9 +894,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnMotion2Delegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -979,9 +945,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnExportProgressDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -1032,9 +996,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnExportCompletedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -1085,9 +1047,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnAudioSampleDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -1138,9 +1098,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnExternalEventsRequestedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -1191,9 +1149,7 @@ internal sealed partial class _DVRClientKitEvents_EventProvider : _DVRClientKitE
 				Init();
 
 			_DVRClientKitEvents_SinkHelper helper = new _DVRClientKitEvents_SinkHelper();
-			int cookie;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnExternalArchiveOpenedDelegate = handler;
 			m_aEventSinkHelpers.Add(helper);
 		}

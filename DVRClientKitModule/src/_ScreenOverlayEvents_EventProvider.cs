@@ -35,10 +35,8 @@ namespace DVRClientKitModule {
                     Init();
                 }
                 _ScreenOverlayEvents_SinkHelper sinkHelper = new _ScreenOverlayEvents_SinkHelper();
-                int cookie = default(int);
                 // Advise comes before the helper is listed, so a throw leaves no untracked entry.
-                m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnPaintOverlayDelegate = handler;
                 m_aEventSinkHelpers.Add(sinkHelper);
             }
