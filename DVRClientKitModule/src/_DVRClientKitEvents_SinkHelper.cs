@@ -73,54 +73,54 @@ namespace DVRClientKitModule
         /// and in order, and the call is skipped when the field is null. An exception thrown by a
         /// handler is not caught here, so it propagates back to the COM caller.
         /// </summary>
-        public void OnServerConnecting(ICkServer a)
+        public void OnServerConnecting(ICkServer server)
         {
             // The null check is needed because invoking a null delegate throws
             // NullReferenceException. Without it, an unhandled event would raise an error inside
             // the COM callback.
             if (this.m_OnServerConnectingDelegate != null)
             {
-                this.m_OnServerConnectingDelegate(a);
+                this.m_OnServerConnectingDelegate(server);
             }
         }
 
-        public void OnServerConnected(ICkServer a, int b)
+        public void OnServerConnected(ICkServer server, int status)
         {
             if (this.m_OnServerConnectedDelegate != null)
             {
-                this.m_OnServerConnectedDelegate(a, b);
+                this.m_OnServerConnectedDelegate(server, status);
             }
         }
 
-        public void OnServerDisconnecting(ICkServer a, int b)
+        public void OnServerDisconnecting(ICkServer server, int connectionResult)
         {
             if (this.m_OnServerDisconnectingDelegate != null)
             {
-                this.m_OnServerDisconnectingDelegate(a, b);
+                this.m_OnServerDisconnectingDelegate(server, connectionResult);
             }
         }
 
-        public void OnServerDisconnected(ICkServer a, int b)
+        public void OnServerDisconnected(ICkServer server, int connectionResult)
         {
             if (this.m_OnServerDisconnectedDelegate != null)
             {
-                this.m_OnServerDisconnectedDelegate(a, b);
+                this.m_OnServerDisconnectedDelegate(server, connectionResult);
             }
         }
 
-        public void OnSample(ICkMediaDevice a, ICkSample b)
+        public void OnSample(ICkMediaDevice mediaDevice, ICkSample sample)
         {
             if (this.m_OnSampleDelegate != null)
             {
-                this.m_OnSampleDelegate(a, b);
+                this.m_OnSampleDelegate(mediaDevice, sample);
             }
         }
 
-        public void OnMotion(ICkMediaDevice a)
+        public void OnMotion(ICkMediaDevice mediaDevice)
         {
             if (this.m_OnMotionDelegate != null)
             {
-                this.m_OnMotionDelegate(a);
+                this.m_OnMotionDelegate(mediaDevice);
             }
         }
 
@@ -128,51 +128,51 @@ namespace DVRClientKitModule
         /// The third argument is a VARIANT marshalled as object and handed on without inspection,
         /// so its runtime type depends on the caller.
         /// </summary>
-        public void OnNotification(ICkMediaDevice a, int b, object c)
+        public void OnNotification(ICkMediaDevice mediaDevice, int code, object parameters)
         {
             if (this.m_OnNotificationDelegate != null)
             {
-                this.m_OnNotificationDelegate(a, b, c);
+                this.m_OnNotificationDelegate(mediaDevice, code, parameters);
             }
         }
 
-        public void OnStoredStreamSample(ICkStoredStream a, DateTime b)
+        public void OnStoredStreamSample(ICkStoredStream storedStream, DateTime sampleTime)
         {
             if (this.m_OnStoredStreamSampleDelegate != null)
             {
-                this.m_OnStoredStreamSampleDelegate(a, b);
+                this.m_OnStoredStreamSampleDelegate(storedStream, sampleTime);
             }
         }
 
-        public void OnMotionStarted(ICkMediaDevice a)
+        public void OnMotionStarted(ICkMediaDevice mediaDevice)
         {
             if (this.m_OnMotionStartedDelegate != null)
             {
-                this.m_OnMotionStartedDelegate(a);
+                this.m_OnMotionStartedDelegate(mediaDevice);
             }
         }
 
-        public void OnMotionStopped(ICkMediaDevice a)
+        public void OnMotionStopped(ICkMediaDevice mediaDevice)
         {
             if (this.m_OnMotionStoppedDelegate != null)
             {
-                this.m_OnMotionStoppedDelegate(a);
+                this.m_OnMotionStoppedDelegate(mediaDevice);
             }
         }
 
-        public void OnRecorderActivated(ICkMediaDevice a, DVRCLIENTKIT_RECORDERTYPE b)
+        public void OnRecorderActivated(ICkMediaDevice mediaDevice, DVRCLIENTKIT_RECORDERTYPE type)
         {
             if (this.m_OnRecorderActivatedDelegate != null)
             {
-                this.m_OnRecorderActivatedDelegate(a, b);
+                this.m_OnRecorderActivatedDelegate(mediaDevice, type);
             }
         }
 
-        public void OnRecorderDeactivated(ICkMediaDevice a, DVRCLIENTKIT_RECORDERTYPE b)
+        public void OnRecorderDeactivated(ICkMediaDevice mediaDevice, DVRCLIENTKIT_RECORDERTYPE type)
         {
             if (this.m_OnRecorderDeactivatedDelegate != null)
             {
-                this.m_OnRecorderDeactivatedDelegate(a, b);
+                this.m_OnRecorderDeactivatedDelegate(mediaDevice, type);
             }
         }
 
@@ -180,27 +180,27 @@ namespace DVRClientKitModule
         /// The two counts arrive as unsigned ints and are forwarded without conversion or range
         /// checks.
         /// </summary>
-        public void OnStoredStreamBuffering(ICkStoredStream a, uint b, uint c)
+        public void OnStoredStreamBuffering(ICkStoredStream storedStream, uint buffered, uint bufferSize)
         {
             if (this.m_OnStoredStreamBufferingDelegate != null)
             {
-                this.m_OnStoredStreamBufferingDelegate(a, b, c);
+                this.m_OnStoredStreamBufferingDelegate(storedStream, buffered, bufferSize);
             }
         }
 
-        public void OnStoredStreamFinished(ICkStoredStream a, DVRCLIENTKIT_STREAMPOSITION b)
+        public void OnStoredStreamFinished(ICkStoredStream storedStream, DVRCLIENTKIT_STREAMPOSITION position)
         {
             if (this.m_OnStoredStreamFinishedDelegate != null)
             {
-                this.m_OnStoredStreamFinishedDelegate(a, b);
+                this.m_OnStoredStreamFinishedDelegate(storedStream, position);
             }
         }
 
-        public void OnStoredStreamError(ICkStoredStream a, int b)
+        public void OnStoredStreamError(ICkStoredStream storedStream, int code)
         {
             if (this.m_OnStoredStreamErrorDelegate != null)
             {
-                this.m_OnStoredStreamErrorDelegate(a, b);
+                this.m_OnStoredStreamErrorDelegate(storedStream, code);
             }
         }
 
@@ -209,22 +209,22 @@ namespace DVRClientKitModule
         /// DateTime that OnStoredStreamSample receives. Each has its own delegate field, so a
         /// handler on one does not receive the other.
         /// </summary>
-        public void OnStoredStreamSample2(ICkStoredStream a, ICkSample b)
+        public void OnStoredStreamSample2(ICkStoredStream storedStream, ICkSample sample)
         {
             if (this.m_OnStoredStreamSample2Delegate != null)
             {
-                this.m_OnStoredStreamSample2Delegate(a, b);
+                this.m_OnStoredStreamSample2Delegate(storedStream, sample);
             }
         }
 
         /// <summary>
         /// Unlike OnMotion, this variant forwards an extra VARIANT payload as object.
         /// </summary>
-        public void OnMotion2(ICkMediaDevice a, object b)
+        public void OnMotion2(ICkMediaDevice mediaDevice, object region)
         {
             if (this.m_OnMotion2Delegate != null)
             {
-                this.m_OnMotion2Delegate(a, b);
+                this.m_OnMotion2Delegate(mediaDevice, region);
             }
         }
 
@@ -232,30 +232,30 @@ namespace DVRClientKitModule
         /// The progress value is a double forwarded as given, with no clamping or scaling applied
         /// here.
         /// </summary>
-        public void OnExportProgress(ICkStoredStreamExport a, double b)
+        public void OnExportProgress(ICkStoredStreamExport storedStreamExport, double progress)
         {
             if (this.m_OnExportProgressDelegate != null)
             {
-                this.m_OnExportProgressDelegate(a, b);
+                this.m_OnExportProgressDelegate(storedStreamExport, progress);
             }
         }
 
         /// <summary>
         /// The int status and the object payload are both forwarded without interpretation.
         /// </summary>
-        public void OnExportCompleted(ICkStoredStreamExport a, int b, object c)
+        public void OnExportCompleted(ICkStoredStreamExport storedStreamExport, int result, object files)
         {
             if (this.m_OnExportCompletedDelegate != null)
             {
-                this.m_OnExportCompletedDelegate(a, b, c);
+                this.m_OnExportCompletedDelegate(storedStreamExport, result, files);
             }
         }
 
-        public void OnAudioSample(ICkMediaDevice a, ICkSample b)
+        public void OnAudioSample(ICkMediaDevice mediaDevice, ICkSample sample)
         {
             if (this.m_OnAudioSampleDelegate != null)
             {
-                this.m_OnAudioSampleDelegate(a, b);
+                this.m_OnAudioSampleDelegate(mediaDevice, sample);
             }
         }
 
@@ -263,19 +263,19 @@ namespace DVRClientKitModule
         /// Both DateTime bounds and both request objects go to the handler unchanged. No ordering
         /// between the two dates is checked here.
         /// </summary>
-        public void OnExternalEventsRequested(string a, DateTime b, DateTime c, CCkExternalEventRequestFilters d, CCkExternalEventRequest e)
+        public void OnExternalEventsRequested(string guid, DateTime fromTime, DateTime tillTime, CCkExternalEventRequestFilters filters, CCkExternalEventRequest request)
         {
             if (this.m_OnExternalEventsRequestedDelegate != null)
             {
-                this.m_OnExternalEventsRequestedDelegate(a, b, c, d, e);
+                this.m_OnExternalEventsRequestedDelegate(guid, fromTime, tillTime, filters, request);
             }
         }
 
-        public void OnExternalArchiveOpened(string a, ICkArchiveStreamGroups b)
+        public void OnExternalArchiveOpened(string path, ICkArchiveStreamGroups archiveStreamGroups)
         {
             if (this.m_OnExternalArchiveOpenedDelegate != null)
             {
-                this.m_OnExternalArchiveOpenedDelegate(a, b);
+                this.m_OnExternalArchiveOpenedDelegate(path, archiveStreamGroups);
             }
         }
     }
