@@ -143,18 +143,14 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
         static DataGridViewRow CreateEventRow(IEMDevice d, IEMEvent e)
             {
-            string event1 = d.Title;
-            string event2 = e.Title;
-            var r = CreateDataGridRow(d.Title, d, event1, e.Title, e, event2);
+            var r = CreateDataGridRow(d.Title, d, d.Title, e.Title, e, e.Title);
             r.Cells[1].Style.ForeColor = GetEventCellForeColor(e);
             return r;
             }
 
         static DataGridViewRow CreateActionRow(IEMDevice d, IEMAction a)
             {
-            string act1 = d.Title;
-            string act2 = a.Title;
-            var r = CreateDataGridRow(d.Title, d, act1, a.Title, a, act2);
+            var r = CreateDataGridRow(d.Title, d, d.Title, a.Title, a, a.Title);
             r.Cells[1].Style.ForeColor = GetActionCellForeColor(a);
             return r;
             }
@@ -185,20 +181,17 @@ namespace Ralsavel.DVRClient.EventConfigurator
         /// </summary>
         DataGridViewRow CreateMapRow(IEMEventMapItem e)
             {
-            string event1 = BuildEventName(e);
-            string event2 = event1;
-            var r = CreateDataGridRow(event1, e, event2, "", null, "");
+            string eventName = BuildEventName(e);
+            var r = CreateDataGridRow(eventName, e, eventName, "", null, "");
             r.Cells[0].Style.ForeColor = GetMapEventCellForeColor(e.Identifier);
             return r;
             }
         
         DataGridViewRow CreateMapRow(IEMEventMapItem e, IEMEventMapItem a)
             {
-            string event1 = BuildEventName(e);
-            string action1 = BuildActionName(a);
-            string event2 = event1;
-            string action2 = action1;
-            var r = CreateDataGridRow(event1, e, event2, action1, a, action2);
+            string eventName = BuildEventName(e);
+            string actionName = BuildActionName(a);
+            var r = CreateDataGridRow(eventName, e, eventName, actionName, a, actionName);
             r.Cells[0].Style.ForeColor = GetMapEventCellForeColor(e.Identifier);
             r.Cells[1].Style.ForeColor = GetMapActionCellForeColor(a.Identifier);
             return r;
