@@ -104,16 +104,15 @@ namespace Ralsavel.DVRClient.EventConfigurator
 			List<string> failedToImportEventSourceNamesList = new List<string>();
 			foreach (string deviceTitle in configFile.GetSections())
 			{
-				string evtSourceName = deviceTitle;
 				string evtSourceConfig = configFile.GetString(deviceTitle, "config");
 				Dictionary<string, string> events = configFile.GetKeysAndValues(deviceTitle);
 				// "config" is dropped so that only event entries reach the per-type importers.
 				events.Remove("config");
 				// A source is reported by its section name whenever its importer returns false,
 				// including for unknown config types.
-				bool importSuccess = ImportEvents(evtSourceName, evtSourceConfig, events);
+				bool importSuccess = ImportEvents(deviceTitle, evtSourceConfig, events);
 				if (!importSuccess)
-					failedToImportEventSourceNamesList.Add(evtSourceName);
+					failedToImportEventSourceNamesList.Add(deviceTitle);
 			}
 			failedToImportEventSourceNames = failedToImportEventSourceNamesList.ToArray();
 		}
@@ -310,18 +309,15 @@ namespace Ralsavel.DVRClient.EventConfigurator
 			// returning false.
 			if (strConfigParams != "")
 			{
-				int delay = int.Parse(strConfigParams);
-				testDeviceConfig.Delay = delay;
+				testDeviceConfig.Delay = int.Parse(strConfigParams);
 			}
 
 			// Every key becomes a new periodic event titled with the key name, and the entry's
 			// value is ignored.
 			foreach (var eventConfig in eventConfigs)
 			{
-				string name = eventConfig.Key;
-
 				IEMEventConfig evtCfg = deviceCfg.NewEvent((int)EM_TYPE.periodic);
-				evtCfg.Title = name;
+				evtCfg.Title = eventConfig.Key;
 			}
 
 			// New events take effect only once the device config is written back.
@@ -344,13 +340,12 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
 			var failedToImportEventNamesList = new List<string>();
 
-			foreach (string strSourceName in configFile.GetSections())
+			foreach (string deviceName in configFile.GetSections())
 			{
-				string deviceName = strSourceName;
 				// An unknown device or event gives a failure entry, and no action is imported for it.
 				IEMDevice device = FindDevice(deviceName);
 
-				foreach (var eventActionPair in configFile.GetKeysAndValues(strSourceName))
+				foreach (var eventActionPair in configFile.GetKeysAndValues(deviceName))
 				{
 					string eventName = eventActionPair.Key;
 					IEMEvent evt = (device != null) ? FindEvent(device, eventName) : null;
@@ -452,8 +447,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
 						actionCfg = deviceCfg.GetActionConfig(action);
 						IEMPopupVideoActionConfig cameraActionCfg = (IEMPopupVideoActionConfig)actionCfg;
 
-						string sourceName = strConfigParamArray[2].Trim();
-						cameraActionCfg.VideoSource = sourceName;
+						cameraActionCfg.VideoSource = strConfigParamArray[2].Trim();
 					}
 					break;
 
