@@ -126,26 +126,26 @@ namespace Ralsavel.DVRClient.EventConfigurator
                 MergeColumnCells(grid, column.Index, mergeStartRowIndex, mergeEndRowIndex);
         }
 
-        private static bool ContainsSelectedCells(DataGridView grid, int сolumnIndex, int startRowIndex, int endRowIndex)
+        private static bool ContainsSelectedCells(DataGridView grid, int columnIndex, int startRowIndex, int endRowIndex)
         {
             if (grid.SelectedCells.Count == 0)
                 return false;
             for (int rowIndex = startRowIndex; rowIndex <= endRowIndex; rowIndex++)
-                if (grid.Rows[rowIndex].Cells[сolumnIndex].Selected)
+                if (grid.Rows[rowIndex].Cells[columnIndex].Selected)
                     return true;
             return false;
         }
 
-        private static void MergeColumnCells(DataGridView grid, int сolumnIndex, int startRowIndex, int endRowIndex)
+        private static void MergeColumnCells(DataGridView grid, int columnIndex, int startRowIndex, int endRowIndex)
         {
-            bool cellsSelected = ContainsSelectedCells(grid, сolumnIndex, startRowIndex, endRowIndex);
+            bool cellsSelected = ContainsSelectedCells(grid, columnIndex, startRowIndex, endRowIndex);
             Graphics g = grid.CreateGraphics();
             // Rectangle starts at the first cell of the run and each following cell adds its
             // height, so a run of three 22-pixel rows yields one 66-pixel box.
-            Rectangle rect = grid.GetCellDisplayRectangle(сolumnIndex, startRowIndex, true);
+            Rectangle rect = grid.GetCellDisplayRectangle(columnIndex, startRowIndex, true);
             for (int rowIndex = startRowIndex + 1; rowIndex <= endRowIndex; rowIndex++)
             {
-                Rectangle curRowCellRect = grid.GetCellDisplayRectangle(сolumnIndex, rowIndex, true);
+                Rectangle curRowCellRect = grid.GetCellDisplayRectangle(columnIndex, rowIndex, true);
                 rect.Height += curRowCellRect.Height;
             }
             // Shifted up and left by one pixel so the fill and border cover the grid lines already
@@ -159,7 +159,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
             g.DrawRectangle(gridPen, cropRect);
             // The text of the first row stands for the run; this cast requires the column to hold
             // string values or null.
-            string value = (string)grid.Rows[startRowIndex].Cells[сolumnIndex].Value;
+            string value = (string)grid.Rows[startRowIndex].Cells[columnIndex].Value;
             SolidBrush textBrush = new SolidBrush(cellsSelected ? grid.DefaultCellStyle.SelectionForeColor : grid.DefaultCellStyle.ForeColor);
             g.DrawString(value, grid.DefaultCellStyle.Font, textBrush, cropRect);
             textBrush.Dispose();
