@@ -333,9 +333,9 @@ namespace Ralsavel.DVRClient.EventConfigurator
         void RefreshEventList()
             {
             var newRows = new List<DataGridViewRow>();
-            foreach (IEMDevice tdev in EventManager.GetDevices())
-                foreach (IEMEvent e in tdev.Events)
-                    newRows.Add(CreateEventRow(tdev, e));
+            foreach (IEMDevice device in EventManager.GetDevices())
+                foreach (IEMEvent e in device.Events)
+                    newRows.Add(CreateEventRow(device, e));
             newRows.Sort(CompareEventListRows);
             UpdateGridRows(dataGridEvents, newRows, CompareEventListRows);
             if (dataGridEvents.Rows.Count > 0)
@@ -345,9 +345,9 @@ namespace Ralsavel.DVRClient.EventConfigurator
         void RefreshActionList()
             {
             var newRows = new List<DataGridViewRow>();
-            foreach (IEMDevice tdev in EventManager.GetDevices())
-                foreach (IEMAction a in tdev.Actions)
-                    newRows.Add(CreateActionRow(tdev, a));
+            foreach (IEMDevice device in EventManager.GetDevices())
+                foreach (IEMAction a in device.Actions)
+                    newRows.Add(CreateActionRow(device, a));
             newRows.Sort(CompareActionListRows);
             UpdateGridRows(dataGridActions, newRows, CompareActionListRows);
             if (dataGridActions.Rows.Count > 0)
