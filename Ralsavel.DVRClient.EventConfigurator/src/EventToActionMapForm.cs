@@ -725,7 +725,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
                 return;
             var row = dataGridActions.Rows[e.RowIndex];
             row.Selected = true;
-            var device = (IEMDevice)row.Cells[columnEventsDevice.Index].Tag;
+            var device = (IEMDevice)row.Cells[columnActionsDevice.Index].Tag;
             IEMDeviceConfig cfg = EventManager.GetDeviceConfig(device);
             // Adding actions is offered only when the device configuration has action types.
             addActionToolStripMenuItem.Enabled = cfg.GetTypes(CONFIG_TYPE_LIST.CONFIG_ACTION).Count > 0;
