@@ -68,8 +68,7 @@ namespace DVRServerTools {
         /// methods rely on.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tmpGuid = new System.Guid(new byte[] {
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] {
                         (byte)10,
                         (byte)14,
                         (byte)157,
@@ -88,8 +87,7 @@ namespace DVRServerTools {
                         (byte)101});
             // This throws if the container does not support the interface, and in that case
             // neither field is set.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -346,8 +344,7 @@ namespace DVRServerTools {
         /// interface. The list and the connection point become non-null together.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tmpGuid = new System.Guid(new byte[] {
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] {
                         (byte)239,
                         (byte)182,
                         (byte)37,
@@ -364,8 +361,7 @@ namespace DVRServerTools {
                         (byte)122,
                         (byte)143,
                         (byte)18});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -551,8 +547,7 @@ namespace DVRServerTools {
         /// fields are set together.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tmpGuid = new System.Guid(new byte[] {
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] {
                         (byte)168,
                         (byte)195,
                         (byte)106,
@@ -569,8 +564,7 @@ namespace DVRServerTools {
                         (byte)140,
                         (byte)240,
                         (byte)143});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -773,8 +767,7 @@ namespace DVRServerTools {
         /// This connects to the security event interface named by the GUID below.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tmpGuid = new System.Guid(new byte[] {
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] {
                         (byte)183,
                         (byte)239,
                         (byte)63,
@@ -791,8 +784,7 @@ namespace DVRServerTools {
                         (byte)171,
                         (byte)6,
                         (byte)14});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -905,8 +897,7 @@ namespace DVRServerTools {
         /// here as well.
         /// </summary>
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid tmpGuid = new System.Guid(new byte[] {
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] {
                         (byte)107,
                         (byte)138,
                         (byte)118,
@@ -923,8 +914,7 @@ namespace DVRServerTools {
                         (byte)164,
                         (byte)106,
                         (byte)84});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tempConnectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

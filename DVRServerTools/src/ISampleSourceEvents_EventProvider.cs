@@ -33,13 +33,11 @@ namespace DVRServerTools {
         ///IConnectionPoint that the ComSource was attached to.
         ///</summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             // This is the interface id of the sample source event interface looked up on the
             // container.
-            System.Guid MyGUID = new System.Guid(new byte[] { 249, 142, 1, 56, 186, 160, 239, 77, 178, 178, 4, 74, 186, 158, 211, 59 });
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] { 249, 142, 1, 56, 186, 160, 239, 77, 178, 178, 4, 74, 186, 158, 211, 59 });
             // A failing lookup throws, leaving both fields null, so a later add retries.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref MyGUID, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -35,14 +35,12 @@ namespace DVRServerTools {
         ///IConnectionPoint that the ComSource was attached to.
         ///</summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             // This is the interface id of the event source interface that FindConnectionPoint
             // looks up on the container.
-            System.Guid MyGUID = new System.Guid(new byte[] { 56, 38, 0, 32, 161, 234, 108, 64, 128, 191, 7, 240, 226, 140, 63, 238 });
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] { 56, 38, 0, 32, 161, 234, 108, 64, 128, 191, 7, 240, 226, 140, 63, 238 });
             // A failing lookup throws. m_ConnectionPoint and the list then stay null, so the next
             // add tries again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref MyGUID, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

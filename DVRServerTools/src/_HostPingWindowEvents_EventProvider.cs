@@ -34,11 +34,9 @@ namespace DVRServerTools {
         ///IConnectionPoint that the ComSource was attached to.
         ///</summary>
         private void Init() {
-            IConnectionPoint pCP = null;
-            System.Guid MyGUID = new System.Guid(new byte[] { 216, 92, 30, 194, 18, 238, 98, 73, 139, 65, 181, 180, 169, 35, 39, 68 });
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] { 216, 92, 30, 194, 18, 238, 98, 73, 139, 65, 181, 180, 169, 35, 39, 68 });
             // A failing lookup throws and leaves both fields null, so the next add retries.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref MyGUID, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         

@@ -33,12 +33,10 @@ namespace DVRServerTools {
         ///IConnectionPoint that the ComSource was attached to.
         ///</summary>
         private void Init() {
-            IConnectionPoint pCP = null;
             // This is the interface id of the module event interface looked up on the container.
-            System.Guid MyGUID = new System.Guid(new byte[] { 163, 103, 20, 4, 239, 89, 172, 72, 160, 176, 163, 35, 22, 246, 102, 68 });
+            System.Guid sourceInterfaceId = new System.Guid(new byte[] { 163, 103, 20, 4, 239, 89, 172, 72, 160, 176, 163, 35, 22, 246, 102, 68 });
             // A failing lookup throws and leaves both fields null, so a later add tries again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref MyGUID, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
