@@ -109,11 +109,9 @@ namespace DVRServerTools {
                 // per subscriber. The other delegate fields of this sink stay null, and those
                 // callbacks do nothing.
                 _RecorderLeapEvents_SinkHelper sinkHelper = new _RecorderLeapEvents_SinkHelper();
-                int cookie = 0;
                 // If Advise throws, the sink never enters the list, so no later remove can find
                 // it, and the lock is still released.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 // The delegate is stored only after Advise returns. A callback that arrives before
                 // this line finds a null field, and the sink ignores it.
                 sinkHelper.m_ActivatedDelegate = value;
@@ -188,9 +186,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _RecorderLeapEvents_SinkHelper sinkHelper = new _RecorderLeapEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_DeactivatedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -235,9 +231,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _RecorderLeapEvents_SinkHelper sinkHelper = new _RecorderLeapEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_SampleSourceChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -376,9 +370,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _RecorderEvents_SinkHelper sinkHelper = new _RecorderEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_AddedComponentLeapDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -433,9 +425,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _RecorderEvents_SinkHelper sinkHelper = new _RecorderEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_RemovedComponentLeapDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -575,11 +565,9 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _DetectorMotionLeapEvents_SinkHelper sinkHelper = new _DetectorMotionLeapEvents_SinkHelper();
-                int cookie = 0;
                 // The cookie is stored right after Advise so that remove_Activated can later
                 // Unadvise exactly this subscription.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_ActivatedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -628,9 +616,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _DetectorMotionLeapEvents_SinkHelper sinkHelper = new _DetectorMotionLeapEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_DeactivatedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -675,9 +661,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _DetectorMotionLeapEvents_SinkHelper sinkHelper = new _DetectorMotionLeapEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_SampleSourceChangedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -799,9 +783,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _ModuleSecurityEvents_SinkHelper sinkHelper = new _ModuleSecurityEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_ContextAuthorizedDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -928,9 +910,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 ISamplesEvents_SinkHelper sinkHelper = new ISamplesEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnStarvationDelegate = value;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }

@@ -55,12 +55,10 @@ namespace DVRServerTools {
                 // A new sink and a separate Advise are made for every handler, so a handler added
                 // twice is called twice.
                 ISampleSourceEvents_SinkHelper sinkHelper = new ISampleSourceEvents_SinkHelper();
-                int cookie = 0;
                 // Advise comes first. Until the delegate below is stored, this sink ignores the
                 // events it receives.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // Unadvise needs this cookie, so it stays with the sink.
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_GetPriorityDelegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -122,9 +120,7 @@ namespace DVRServerTools {
                 // This is a separate sink from any GetPriority sink, even when both are added by
                 // one caller.
                 ISampleSourceEvents_SinkHelper sinkHelper = new ISampleSourceEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnSample2Delegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -181,9 +177,7 @@ namespace DVRServerTools {
                 // Same pattern again: the sink is advised first and its delegate is stored
                 // afterwards.
                 ISampleSourceEvents_SinkHelper sinkHelper = new ISampleSourceEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnNotification2Delegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }

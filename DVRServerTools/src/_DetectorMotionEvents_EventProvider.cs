@@ -59,13 +59,11 @@ namespace DVRServerTools {
                 // Every add makes a new sink with its own Advise, even for a handler already
                 // added. A handler added twice therefore runs twice per event.
                 _DetectorMotionEvents_SinkHelper sinkHelper = new _DetectorMotionEvents_SinkHelper();
-                int cookie = 0;
                 // Advise happens before the delegate is stored. An event fired in between reaches
                 // a sink whose delegate is still null, and it is dropped.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie is kept on the sink because Unadvise needs it when the handler is
                 // removed.
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_AddedComponentLeapDelegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -127,9 +125,7 @@ namespace DVRServerTools {
                 // As with AddedComponentLeap, this sink carries only the one delegate and gets its
                 // own cookie.
                 _DetectorMotionEvents_SinkHelper sinkHelper = new _DetectorMotionEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_RemovedComponentLeapDelegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }

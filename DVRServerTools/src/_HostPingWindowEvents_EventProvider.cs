@@ -53,11 +53,9 @@ namespace DVRServerTools {
                 }
                 // Each add advises a new sink, so the same handler added twice fires twice.
                 _HostPingWindowEvents_SinkHelper sinkHelper = new _HostPingWindowEvents_SinkHelper();
-                int cookie = 0;
                 // An event arriving before the delegate is stored finds null in the sink and is
                 // ignored.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_CompletedDelegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }

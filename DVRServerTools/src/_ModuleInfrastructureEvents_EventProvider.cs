@@ -54,12 +54,10 @@ namespace DVRServerTools {
                 // Each add gets a new sink and its own Advise, so duplicate adds mean duplicate
                 // calls.
                 _ModuleInfrastructureEvents_SinkHelper sinkHelper = new _ModuleInfrastructureEvents_SinkHelper();
-                int cookie = 0;
                 // An event arriving before the delegate is stored below reaches a null delegate
                 // and is dropped.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 // The cookie stays on the sink so that remove can pass it to Unadvise.
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_StreamSubscribedDelegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
@@ -121,9 +119,7 @@ namespace DVRServerTools {
                 // This is a separate sink with its own cookie, apart from any StreamSubscribed
                 // sink.
                 _ModuleInfrastructureEvents_SinkHelper sinkHelper = new _ModuleInfrastructureEvents_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_StreamUnsubscribedDelegate = pHandler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
