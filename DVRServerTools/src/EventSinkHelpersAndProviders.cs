@@ -69,22 +69,22 @@ namespace DVRServerTools {
         /// </summary>
         private void Init() {
             System.Guid sourceInterfaceId = new System.Guid(new byte[] {
-                        (byte)10,
-                        (byte)14,
-                        (byte)157,
-                        (byte)6,
-                        (byte)46,
-                        (byte)30,
-                        (byte)106,
-                        (byte)72,
-                        (byte)133,
-                        (byte)63,
-                        (byte)161,
-                        (byte)240,
-                        (byte)65,
-                        (byte)105,
-                        (byte)167,
-                        (byte)101});
+                        10,
+                        14,
+                        157,
+                        6,
+                        46,
+                        30,
+                        106,
+                        72,
+                        133,
+                        63,
+                        161,
+                        240,
+                        65,
+                        105,
+                        167,
+                        101});
             // This throws if the container does not support the interface, and in that case
             // neither field is set.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
@@ -339,22 +339,22 @@ namespace DVRServerTools {
         /// </summary>
         private void Init() {
             System.Guid sourceInterfaceId = new System.Guid(new byte[] {
-                        (byte)239,
-                        (byte)182,
-                        (byte)37,
-                        (byte)236,
-                        (byte)206,
-                        (byte)200,
-                        (byte)212,
-                        (byte)66,
-                        (byte)182,
-                        (byte)193,
-                        (byte)121,
-                        (byte)24,
-                        (byte)104,
-                        (byte)122,
-                        (byte)143,
-                        (byte)18});
+                        239,
+                        182,
+                        37,
+                        236,
+                        206,
+                        200,
+                        212,
+                        66,
+                        182,
+                        193,
+                        121,
+                        24,
+                        104,
+                        122,
+                        143,
+                        18});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -538,22 +538,22 @@ namespace DVRServerTools {
         /// </summary>
         private void Init() {
             System.Guid sourceInterfaceId = new System.Guid(new byte[] {
-                        (byte)168,
-                        (byte)195,
-                        (byte)106,
-                        (byte)254,
-                        (byte)193,
-                        (byte)33,
-                        (byte)165,
-                        (byte)77,
-                        (byte)153,
-                        (byte)52,
-                        (byte)87,
-                        (byte)212,
-                        (byte)248,
-                        (byte)140,
-                        (byte)240,
-                        (byte)143});
+                        168,
+                        195,
+                        106,
+                        254,
+                        193,
+                        33,
+                        165,
+                        77,
+                        153,
+                        52,
+                        87,
+                        212,
+                        248,
+                        140,
+                        240,
+                        143});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -752,22 +752,22 @@ namespace DVRServerTools {
         /// </summary>
         private void Init() {
             System.Guid sourceInterfaceId = new System.Guid(new byte[] {
-                        (byte)183,
-                        (byte)239,
-                        (byte)63,
-                        (byte)50,
-                        (byte)19,
-                        (byte)124,
-                        (byte)237,
-                        (byte)65,
-                        (byte)159,
-                        (byte)249,
-                        (byte)38,
-                        (byte)140,
-                        (byte)14,
-                        (byte)171,
-                        (byte)6,
-                        (byte)14});
+                        183,
+                        239,
+                        63,
+                        50,
+                        19,
+                        124,
+                        237,
+                        65,
+                        159,
+                        249,
+                        38,
+                        140,
+                        14,
+                        171,
+                        6,
+                        14});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
@@ -880,22 +880,22 @@ namespace DVRServerTools {
         /// </summary>
         private void Init() {
             System.Guid sourceInterfaceId = new System.Guid(new byte[] {
-                        (byte)107,
-                        (byte)138,
-                        (byte)118,
-                        (byte)130,
-                        (byte)137,
-                        (byte)38,
-                        (byte)41,
-                        (byte)73,
-                        (byte)143,
-                        (byte)84,
-                        (byte)93,
-                        (byte)188,
-                        (byte)35,
-                        (byte)164,
-                        (byte)106,
-                        (byte)84});
+                        107,
+                        138,
+                        118,
+                        130,
+                        137,
+                        38,
+                        41,
+                        73,
+                        143,
+                        84,
+                        93,
+                        188,
+                        35,
+                        164,
+                        106,
+                        84});
             this.m_ConnectionPointContainer.FindConnectionPoint(ref sourceInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
