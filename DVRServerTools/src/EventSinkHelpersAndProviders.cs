@@ -850,13 +850,13 @@ namespace DVRServerTools {
         public ISamplesEvents_OnStarvationEventHandler m_OnStarvationDelegate;
         
         /// <summary>
-        /// response and status are passed by ref, so values the handler writes go back to the COM
-        /// caller. With no handler, they return unchanged. If the delegate holds several methods,
-        /// each one sees the writes made by the one before it.
+        /// pnCapacityIncrement and pnAvailabilityTimeout are passed by ref, so values the handler
+        /// writes go back to the COM caller. With no handler, they return unchanged. If the delegate
+        /// holds several methods, each one sees the writes made by the one before it.
         /// </summary>
-        public void OnStarvation(uint request, ref uint response, int flags, ref uint status) {
+        public void OnStarvation(uint nCapacity, ref uint pnCapacityIncrement, int nAvailabilityEvent, ref uint pnAvailabilityTimeout) {
             if ((this.m_OnStarvationDelegate != null)) {
-                this.m_OnStarvationDelegate(request, ref response, flags, ref status);
+                this.m_OnStarvationDelegate(nCapacity, ref pnCapacityIncrement, nAvailabilityEvent, ref pnAvailabilityTimeout);
             }
         }
         

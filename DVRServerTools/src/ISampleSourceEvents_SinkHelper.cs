@@ -34,23 +34,23 @@ namespace DVRServerTools {
         /// The priority is an out value. With no handler it goes back as 0, and otherwise the
         /// handler's value is returned.
         /// </summary>
-        public void GetPriority(out int rlMotionPriority) {
-            rlMotionPriority = 0;
+        public void GetPriority(out int pnPriority) {
+            pnPriority = 0;
             if ((this.m_GetPriorityDelegate != null)) {
-                this.m_GetPriorityDelegate(out rlMotionPriority);
+                this.m_GetPriorityDelegate(out pnPriority);
             }
         }
         
-        public void OnSample2([System.Runtime.InteropServices.In] int lSequence, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pUnknown) {
+        public void OnSample2([System.Runtime.InteropServices.In] int nSubStreamId, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pSampleUnknown) {
             // Each sink holds one delegate, so this is null on sinks made for the other events.
             if ((this.m_OnSample2Delegate != null)) {
-                this.m_OnSample2Delegate(lSequence, pUnknown);
+                this.m_OnSample2Delegate(nSubStreamId, pSampleUnknown);
             }
         }
         
-        public void OnNotification2([System.Runtime.InteropServices.In] int lCode, [System.Runtime.InteropServices.In] int lSequence, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pParameters) {
+        public void OnNotification2([System.Runtime.InteropServices.In] int nSubStreamId, [System.Runtime.InteropServices.In] int nCode, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object vParameters) {
             if ((this.m_OnNotification2Delegate != null)) {
-                this.m_OnNotification2Delegate(lCode, lSequence, pParameters);
+                this.m_OnNotification2Delegate(nSubStreamId, nCode, vParameters);
             }
         }
         

@@ -17,11 +17,11 @@ namespace DVRServerTools {
         
         public int m_dwCookie = 0;
         
-        public void Completed([System.Runtime.InteropServices.In] int lSequence, [System.Runtime.InteropServices.In] int lRequestNumber) {
+        public void Completed([System.Runtime.InteropServices.In] int nStatus, [System.Runtime.InteropServices.In] int nTime) {
             // Null until the provider stores the handler after Advise. Events in that gap are
             // ignored.
             if ((this.m_CompletedDelegate != null)) {
-                this.m_CompletedDelegate(lSequence, lRequestNumber);
+                this.m_CompletedDelegate(nStatus, nTime);
             }
         }
         

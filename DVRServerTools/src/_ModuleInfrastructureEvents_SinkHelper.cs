@@ -25,17 +25,17 @@ namespace DVRServerTools {
         /// </summary>
         public int m_dwCookie = 0;
         
-        public void StreamSubscribed([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters) {
+        public void StreamSubscribed([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pSubscriptionDispatch, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pSubscriptionStreamDispatch) {
             // A sink made for StreamUnsubscribed has null here, so this event is ignored on it.
             if ((this.m_StreamSubscribedDelegate != null)) {
-                this.m_StreamSubscribedDelegate(pStreamName, pStream, pParameters);
+                this.m_StreamSubscribedDelegate(sName, pSubscriptionDispatch, pSubscriptionStreamDispatch);
             }
         }
         
-        public void StreamUnsubscribed([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pStreamName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pStream, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pParameters) {
-            // Name, stream and parameters are all passed to the handler unchanged.
+        public void StreamUnsubscribed([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sName, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IDispatch)] object pSubscriptionDispatch, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object pSubscriptionStreamDispatch) {
+            // Name, subscription and subscription stream are all passed to the handler unchanged.
             if ((this.m_StreamUnsubscribedDelegate != null)) {
-                this.m_StreamUnsubscribedDelegate(pStreamName, pStream, pParameters);
+                this.m_StreamUnsubscribedDelegate(sName, pSubscriptionDispatch, pSubscriptionStreamDispatch);
             }
         }
         
