@@ -206,9 +206,9 @@ namespace Ralsavel.DVRClient.EventConfigurator
 
         static int CompareDeviceCells(DataGridViewCell c1, DataGridViewCell c2)
             {
-            IEMDevice e1 = (IEMDevice)c1.Tag;
-            IEMDevice e2 = (IEMDevice)c2.Tag;
-            return string.Compare(e1.Identifier, e2.Identifier, StringComparison.OrdinalIgnoreCase);
+            IEMDevice d1 = (IEMDevice)c1.Tag;
+            IEMDevice d2 = (IEMDevice)c2.Tag;
+            return string.Compare(d1.Identifier, d2.Identifier, StringComparison.OrdinalIgnoreCase);
             }
 
         static int CompareEventCells(DataGridViewCell c1, DataGridViewCell c2)

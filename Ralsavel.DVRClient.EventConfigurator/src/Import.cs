@@ -95,11 +95,11 @@ namespace Ralsavel.DVRClient.EventConfigurator
 		/// <summary>
 		/// Import events from event config file /EventService.cfg
 		/// </summary>
-		public static void ImportEvents(string eventSourceCofigFilePath, out string[] failedToImportEventSourceNames)
+		public static void ImportEvents(string eventSourceConfigFilePath, out string[] failedToImportEventSourceNames)
 		{
 			// Each INI section is one event source; its "config" key describes the source and
 			// every other key is an event.
-			IniFile configFile = new IniFile(eventSourceCofigFilePath, true);
+			IniFile configFile = new IniFile(eventSourceConfigFilePath, true);
 
 			List<string> failedToImportEventSourceNamesList = new List<string>();
 			foreach (string deviceTitle in configFile.GetSections())
