@@ -565,7 +565,7 @@ namespace DVRServerTools {
                     this.Init();
                 }
                 _DetectorMotionLeapEvents_SinkHelper sinkHelper = new _DetectorMotionLeapEvents_SinkHelper();
-                // The cookie is stored right after Advise so that remove_Activated can later
+                // Advise stores the cookie in the sink helper so that remove_Activated can later
                 // Unadvise exactly this subscription.
                 this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_ActivatedDelegate = value;
