@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -60,6 +61,38 @@ public class EventConfiguratorTests
             Assert.Throws<ArgumentException>(() => WaitForLists(form));
             WaitForLists(form);
             Assert.True(Find<Button>(form, "buttonClose").Enabled);
+        }
+    }
+
+    [Fact]
+    public void ConfiguratorEndsWhenTheClientEnds()
+    {
+        // The server's title tells the client's window from the windows of the tests before.
+        string data = Path.Combine(Path.GetTempPath(), "exit-" + Guid.NewGuid().ToString("N") + ".xml");
+        File.WriteAllText(data, File.ReadAllText(SampleData).Replace("Main DVR server", "Exit test server"));
+        var saved = new StringWriter();
+        ClientEventManager.Load(data).Save(saved);
+        // An exit that raced the window's painting failed about every other time, so the client
+        // is ended three times, each once the window shows.
+        for (int run = 0; run < 3; run++)
+        {
+            var start = new ProcessStartInfo("mono", "DVRClient.exe " + data) { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var client = Process.Start(start))
+            {
+                var output = client.StandardOutput.ReadToEndAsync();
+                using (var search = Process.Start("xdotool", "search --sync --onlyvisible --name \"^Event Configurator - Exit test server$\""))
+                    Assert.True(search.WaitForExit(30000));
+                // The keeper child stands for the client (see stubs/DVRClient/Program.cs).
+                string keeper = Directory.GetDirectories("/proc/" + client.Id + "/task").Select(task => File.ReadAllText(task + "/children").Trim()).Single(children => children != "");
+                Process.GetProcessById(int.Parse(keeper)).Kill();
+                bool ended = client.WaitForExit(20000);
+                if (!ended)
+                    client.Kill();
+                Assert.True(ended);
+                Assert.Equal(0, client.ExitCode);
+                Assert.Equal(saved.ToString(), output.Result);
+            }
         }
     }
 

@@ -84,7 +84,7 @@ namespace Ralsavel.DVRClient.EventConfigurator
         {
             Process client = Process.GetCurrentProcess().GetParentProcess();
             client.WaitForExit();
-            Application.Exit();
+            Application.OpenForms[0].BeginInvoke(new Action(Application.Exit));
         }
 
         /// <summary>
