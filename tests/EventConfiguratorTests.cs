@@ -73,19 +73,30 @@ public class EventConfiguratorTests
         var saved = new StringWriter();
         ClientEventManager.Load(data).Save(saved);
         // An exit that raced the window's painting failed about every other time, so the client
-        // is ended three times, each once the window shows.
-        for (int run = 0; run < 3; run++)
+        // is ended three times, each once the window shows; the fourth time the user closes the
+        // window first, and the client ends after it.
+        for (int run = 0; run < 4; run++)
         {
             var start = new ProcessStartInfo("mono", "DVRClient.exe " + data) { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false, RedirectStandardOutput = true };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var client = Process.Start(start))
             {
                 var output = client.StandardOutput.ReadToEndAsync();
-                using (var search = Process.Start("xdotool", "search --sync --onlyvisible --name \"^Event Configurator - Exit test server$\""))
+                string window;
+                using (var search = Process.Start(new ProcessStartInfo("xdotool", "search --sync --onlyvisible --name \"^Event Configurator - Exit test server$\"") { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
                     Assert.True(search.WaitForExit(30000));
-                // The keeper child stands for the client (see stubs/DVRClient/Program.cs).
-                string keeper = Directory.GetDirectories("/proc/" + client.Id + "/task").Select(task => File.ReadAllText(task + "/children").Trim()).Single(children => children != "");
-                Process.GetProcessById(int.Parse(keeper)).Kill();
+                    window = search.StandardOutput.ReadLine();
+                }
+                if (run == 3)
+                    // The Close button sits at (917,578) in the main window.
+                    Process.Start("xdotool", "mousemove --window " + window + " 917 578 click 1").WaitForExit();
+                else
+                {
+                    // The keeper child stands for the client (see stubs/DVRClient/Program.cs).
+                    string keeper = Directory.GetDirectories("/proc/" + client.Id + "/task").Select(task => File.ReadAllText(task + "/children").Trim()).Single(children => children != "");
+                    Process.GetProcessById(int.Parse(keeper)).Kill();
+                }
                 bool ended = client.WaitForExit(20000);
                 if (!ended)
                     client.Kill();

@@ -84,7 +84,8 @@ namespace Ralsavel.DVRClient.EventConfigurator
         {
             Process client = Process.GetCurrentProcess().GetParentProcess();
             client.WaitForExit();
-            Application.OpenForms[0].BeginInvoke(new Action(Application.Exit));
+            if (Application.OpenForms.Count > 0)
+                Application.OpenForms[0].BeginInvoke(new Action(Application.Exit));
         }
 
         /// <summary>
